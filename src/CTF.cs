@@ -102,7 +102,7 @@ namespace PriveLio
         /// </summary>
         /// <param name="items">Object group to be enabled</param>
         /// <param name="delay_ms">Time Delay (ms)</param>
-        public static void DelayControlOn(List<Control> items, int delay_ms)
+        public static void DelayControlOn(List<Control> items, int delay_ms = 0)
         {
             // The list is read only when the delay ends, so items added or removed before then are
             // affected too.

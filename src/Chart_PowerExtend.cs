@@ -136,7 +136,7 @@ namespace PriveLio
         /// gives the same colours on every call, and the Y axis is fitted to the min and max over
         /// all chosen rows.
         /// </summary>
-        public static void AddMultiSeriesCLF(this Chart chart, ref double[,] yData, ref double[] xAxis, int[] items, String label, int labelStartOffset)
+        public static void AddMultiSeriesCLF(this Chart chart, ref double[,] yData, ref double[] xAxis, int[] items, String label = "Pin-", int labelStartOffset = 1)
         {
             var Rand = new Random(99);
             double max = double.MinValue, min = double.MaxValue;

@@ -16,38 +16,11 @@ namespace PriveLio
 {
     public partial class SourceDataGen : Form
     {
-        #region -- Constant value --
-
-        public const string EXT_RAW = ".asc";
-        public const string EXT_STA = ".sta";
-        public const string EXT_TMP = ".tmp";
-        public const string EXT_LOG = ".log";
-        public const string EXT_SDT = ".sdt";
-
-        #endregion
-
-        #region -- Essential members --
-
-
-
-        private double[] mPinSW;
-        
-
-        #endregion
         private TextBox textBox_Gray;
         private Chart chart_Gamma;
         private ComboBox comboBox_PINS;
 
         #region -- Private functions --
-
-        private double[] mResTable;
-        private string[,] mGammaTable;
-        private double[] mVoltageSWA;
-        private double[] mVoltageSWB;
-        private double[] mGammaSWA;
-        private double[] mGammaSWB;
-        private double[, ,] mGraySW; // [dots, polarity, pool] //
-        private Dictionary<string, double> mDictSource;
 
         /// <summary>
         /// Generate gray-level-votage mapping.

@@ -478,8 +478,6 @@ namespace PriveLio
             }
         }
 
-        delegate void VSP_Callback(string cmd, VideoSourcePlayer vsp);
-
         private void callVSP(string cmd, VideoSourcePlayer vsp)
         {
             // Re-enters itself on the control's UI thread when called from another thread; the

@@ -7,7 +7,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms.DataVisualization.Charting;
-using AForge;
 using AForge.Video;
 using AForge.Video.DirectShow;
 using AForge.Video.VFW;
@@ -116,10 +115,6 @@ namespace PriveLio
             comboBox_SimSort.SelectedIndex = 0;
             comboBox_SimLineChop.SelectedIndex = 0;
         }
-
-        enum SDG_INT { SETS, PINS, SIM_PINS};
-        enum SDG_DOUBLE { VSTD, GSTD, PSTD, MSTD };
-        enum SDG_BOOL { GRAY_REGEN, STATISTICS, OUTPUT_LOG, RAW_DATA, SAVE_PICTURE};
 
         /// <summary>
         /// An entry that does not parse falls back to 1 set or 960 pins, and a message is shown.

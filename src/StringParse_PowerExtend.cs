@@ -44,6 +44,14 @@ namespace PriveLio
             return false;
         }
 
+        /// <summary>
+        /// Text that does not parse as an int gives 0.
+        /// </summary>
+        public static int ParseCLF(this string str)
+        {
+            return str.ParseCLF(0);
+        }
+
         public static int ParseCLF(this string str, int defaultV, string errormsg = null)
         {
             int vOut;

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace PriveLio
 {
@@ -63,6 +64,15 @@ namespace PriveLio
         public const double POW_m = 0.001d;
         public const double POW_u = 0.000001d;
         public const double POW_n = 0.000000001d;
+    }
+
+
+    public static class CTB // common table.
+    {
+        /// <summary>
+        /// BitMask[n] has the n lowest bits set, for n = 0..32.
+        /// </summary>
+        public static readonly int[] BitMask = Enumerable.Range(0, 33).Select(n => n == 32 ? -1 : (1 << n) - 1).ToArray();
     }
 
 
