@@ -21,8 +21,8 @@ namespace PriveLio
         {
             String[] s = new String[] { "VH AVG", "VH Max", "VH_Min", "VL AVG", "VL Max", "VL_Min", "RMS AVG", "RMS Max", "RMS Min" };
             Color[] c = new Color[] { Color.Blue, Color.Red, Color.Green, Color.Cyan, Color.Pink, Color.Lime };
-            // The title keeps the leading backslash of the file name.
-            Chart_PowerExtend.ChartInitialCLF(chart_Gamma, title.Substring(title.LastIndexOf( '\\')));
+            // The title keeps the leading directory separator of the file name.
+            Chart_PowerExtend.ChartInitialCLF(chart_Gamma, title.Substring(title.LastIndexOf(Path.DirectorySeparatorChar)));
             // Arrays 0..2 are each plotted twice, as points 0–255 and 256–511, so they need 512
             // values. Arrays 3..5 need 256 values.
             for (int i = 0; i < 3; i++)
@@ -188,7 +188,7 @@ namespace PriveLio
                 {
                     while (!sr.EndOfStream)
                     {
-                        buffer.Add(StringParse_PowerExtend.ParseCLF(sr.ReadLine()));
+                        buffer.Add(StringParse_PowerExtend.ParseCLF(sr.ReadLine(), 0d));
                     }
                 }
                 // The buffer is cleared per file, so each file becomes its own series.
@@ -247,7 +247,7 @@ namespace PriveLio
             List<Double> buffer = new List<Double>();
             using (StreamReader sr = new StreamReader(pn))
             {
-                while (!sr.EndOfStream) buffer.Add(StringParse_PowerExtend.ParseCLF(sr.ReadLine()));
+                while (!sr.EndOfStream) buffer.Add(StringParse_PowerExtend.ParseCLF(sr.ReadLine(), 0d));
             }
             Double[] tsc = buffer.ToArray();
             Double[] buf = new Double[tsc.Length];
