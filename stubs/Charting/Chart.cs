@@ -70,6 +70,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             {
                 var pane = new GraphPane(bounds, "", "", "");
                 pane.Border.IsVisible = false;
+                pane.IsBoundedRanges = false;
                 pane.Fill = new Fill(BackColor);
                 pane.Title.IsVisible = area == ChartAreas[0] && Titles.Count > 0;
                 if (pane.Title.IsVisible)
