@@ -1927,7 +1927,6 @@ namespace PriveLio
             this.PerformLayout();
 
         }
-    
 
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.Button button_GammaSW;

@@ -119,6 +119,17 @@ namespace PriveLio.Tests
         }
 
         [Fact]
+        public void HeadRoomWeightIsOneAtTheCentreVoltageAndGrowsTowardTheRails()
+        {
+            using (var form = App.Start())
+            {
+                var para = Enumerable.Repeat(0.5, 9).ToArray();
+                Assert.Equal(1.0, (double)form.Call("calcGrayErrorWeight", 9.0, para), 9);
+                Assert.Equal(2.5, (double)form.Call("calcGrayErrorWeight", 18.0, para), 9);
+            }
+        }
+
+        [Fact]
         public void StatisticsKeepMinimumMaximumAndRunningAverage()
         {
             using (var form = App.Start())
