@@ -10,7 +10,7 @@ using System.Text;
 
 namespace AForge.Video.VFW
 {
-    public class AVIWriter : IDisposable
+    public class AVIWriter
     {
         const int FrameRate = 25;
 
@@ -103,11 +103,6 @@ namespace AForge.Video.VFW
             Patch(moviStart - 4, moviEnd - moviStart);
             writer.Close();
             writer = null;
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
 
         void FourCC(string code)
