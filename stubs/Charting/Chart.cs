@@ -95,11 +95,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             }
             master.SetLayout(g, PaneLayout.SingleColumn);
             master.AxisChange(g);
-            foreach (GraphPane pane in master.PaneList)
+            for (int i = 0; i < ChartAreas.Count; i++)
             {
-                var area = ChartAreas[master.PaneList.IndexOf(pane)];
-                area.AxisX.AfterScale(pane.XAxis.Scale);
-                area.AxisY.AfterScale(pane.YAxis.Scale);
+                ChartAreas[i].AxisX.AfterScale(master[i].XAxis.Scale);
+                ChartAreas[i].AxisY.AfterScale(master[i].YAxis.Scale);
             }
             master.Draw(g);
         }
