@@ -171,6 +171,8 @@ namespace System.Windows.Forms.DataVisualization.Charting
         {
             axis.IsVisible = Enabled != AxisEnabled.False;
             axis.Title.IsVisible = false;
+            // Labels show the values themselves: no magnitude factor such as x10^3.
+            axis.Scale.Mag = 0;
             axis.MajorGrid.IsVisible = MajorGrid.Enabled;
             axis.MajorGrid.Color = MajorGrid.LineColor;
             axis.MajorGrid.DashOff = 0;
