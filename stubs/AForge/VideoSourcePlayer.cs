@@ -74,7 +74,9 @@ namespace AForge.Controls
 
         void source_NewFrame(object sender, NewFrameEventArgs eventArgs)
         {
-            Bitmap frame = (Bitmap)eventArgs.Frame.Clone();
+            // A 32-bit copy: Mono paints a 24-bit bitmap drawn at its own size onto a double-buffered
+            // control as nothing, so an undocked, auto-sized player showed only its background.
+            Bitmap frame = new Bitmap(eventArgs.Frame);
             var handler = NewFrame;
             if (handler != null)
                 handler(this, ref frame);

@@ -137,6 +137,20 @@ namespace PriveLio.Tests
                 Assert.Equal("Stop", play.Text);
                 Assert.True(App.PumpUntil(() => fps.Text.EndsWith(" fps"), 4000));
                 Assert.InRange(float.Parse(fps.Text.Split(' ')[0]), 15, 35);
+
+                // Full Scale off: the player takes the frame's size, centred, and still shows the frames.
+                form.Get<TabControl>("tabControl_Output").SelectedTab = form.Get<TabPage>("tabPage11");
+                form.Check("checkBox_FillVP", false);
+                Assert.Equal(DockStyle.None, player.Dock);
+                Assert.True(App.PumpUntil(() => player.Size == new Size(200, 200), 2000));
+                App.PumpUntil(() => false, 300);
+                using (var screen = new Bitmap(1, 1))
+                {
+                    using (var g = Graphics.FromImage(screen))
+                        g.CopyFromScreen(player.PointToScreen(new Point(100, 100)), Point.Empty, screen.Size);
+                    Assert.NotEqual(player.BackColor.ToArgb(), screen.GetPixel(0, 0).ToArgb());
+                }
+                form.Check("checkBox_FillVP", true);
                 form.Press("button_PlayVP_Click");
                 Assert.False(player.IsRunning);
                 Assert.Equal("Play", play.Text);
@@ -149,9 +163,6 @@ namespace PriveLio.Tests
                 painted = 0;
                 Assert.True(App.PumpUntil(() => painted > 8, 4000));
                 Assert.True(player.IsRunning);
-                form.Check("checkBox_FillVP", false);
-                Assert.Equal(DockStyle.None, player.Dock);
-                form.Check("checkBox_FillVP", true);
                 player.Stop();
             }
         }
