@@ -145,8 +145,8 @@ namespace PriveLio.Tests
                 var avg = File.ReadAllLines("cyberStatistics-AHL-AVG.sta")[0].Split(' ').Select(double.Parse).ToArray();
                 for (int p = 0; p < 2; p++)
                 {
-                    Assert.Equal(System.Math.Min(first[p], second[p]), min[p], 4);
-                    Assert.Equal((first[p] + second[p]) / 2, avg[p], 4);
+                    Assert.Equal(System.Math.Min(first[p], second[p]), min[p], 1e-4);
+                    Assert.Equal((first[p] + second[p]) / 2, avg[p], 1e-4);
                 }
             }
         }
