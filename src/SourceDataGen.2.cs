@@ -440,6 +440,8 @@ namespace PriveLio
                                                 {
                                                     using (StreamWriter swSD = new StreamWriter(String_PowerExtend.FileInsertExtCLF(pnSD, AHL_BHL[hl])))
                                                     {
+                                                        // As in outputSourceData, hl picks the pool, so each file holds its own
+                                                        // pool's positive-polarity grays.
                                                         int polarity = hl % 2, high_low = hl / 2;
                                                         string[][] cells = new string[4][];
                                                         int dotsPinSW = this.mPinSW.Length;
@@ -464,7 +466,7 @@ namespace PriveLio
                                                             for (int p = 0; p < this.mPinSW.Length; p++)
                                                             {
                                                                 // Pin round // 
-                                                                double v1 = this.mGraySW[i, polarity, high_low] + this.mPinSW[p];
+                                                                double v1 = this.mGraySW[i, high_low, polarity] + this.mPinSW[p];
                                                                 if (isRawData)
                                                                 {
                                                                     swSD.WriteLine(v1.ToString("G6"));
@@ -698,8 +700,8 @@ namespace PriveLio
         }
         /// <summary>
         /// A readable count in the counter file is returned as is, and the existing statistics
-        /// files are kept. Otherwise the counter is reset to 0 and every file is refilled with gray
-        /// rows of zero-valued pin columns.
+        /// files are kept, while their rows hold a column for every pin. Otherwise the counter is
+        /// reset to 0 and every file is refilled with gray rows of zero-valued pin columns.
         /// </summary>
         private int checkCreateStatisticsFile(string pnStatistics, ref string[] EXT_ABPN, ref string[] EXT_MMAA, string INFO_SPLIT)
         {
@@ -708,7 +710,9 @@ namespace PriveLio
             {
                 using (StreamReader sr = new StreamReader(pnStatistics))
                 {
-                    if (int.TryParse(sr.ReadLine(), out round))
+                    // Files left by a run with fewer pins lack columns, so they are refilled.
+                    if (int.TryParse(sr.ReadLine(), out round)
+                        && File.ReadLines(String_PowerExtend.FileInsertExtCLF(pnStatistics, EXT_ABPN[0] + EXT_MMAA[0])).First().Split(' ').Length >= this.mPinSW.Length)
                     {
                         return round;
                     }

@@ -543,9 +543,9 @@ namespace PriveLio
             Boolean isSIOs = Settings.Default.SUB_IDEAL;
             Int32 Pins = getSettings(SDG_INT.SIM_PINS);
 
-            // Width is Pins × Chips / 3, three pins per pixel. Height is fixed at 1024, so 4 ×
-            // RowNum must fit within it.
-            Bitmap bufferBMP = new Bitmap(Pins * Chips / 3, 1024);
+            // Width is Pins × Chips / 3 rounded up, three pins per pixel. Height is fixed at 1024,
+            // so 4 × RowNum must fit within it.
+            Bitmap bufferBMP = new Bitmap((Pins * Chips + 2) / 3, 1024);
 
             Double[,] ideal = GenIdealGray();
             CLF.InfoProgress("0");

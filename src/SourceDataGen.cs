@@ -258,7 +258,8 @@ namespace PriveLio
                 for (int i = 0; i < SET_GAMMANUM; i++)
                 {
                     string lineData = file.ReadLine();
-                    string[] data = lineData.Split(' ');
+                    // A file that ends early gives null lines, which count as malformed.
+                    string[] data = (lineData ?? "").Split(' ');
                     if (data.Length == 2)
                     {
                         if (double.TryParse(data[1], out gammaVoltage[i])) { gammaLevel[i] = data[0]; }

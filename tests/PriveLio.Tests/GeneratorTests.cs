@@ -152,6 +152,26 @@ namespace PriveLio.Tests
         }
 
         [Fact]
+        public void StatisticsWritePoolBToTheBhlFileAndStartAgainForMorePins()
+        {
+            using (var form = App.Start())
+            {
+                form.SetText("comboBox_PINS", "2");
+                form.Check("checkBox_STA", true);
+                Generate.RunOutputOne(form);
+                var gray = form.Get<double[,,]>("mGraySW");
+                var pins = form.Get<double[]>("mPinSW");
+                var bhl = File.ReadAllLines("cyberSourceData-0-BHL.asc").Select(double.Parse).ToArray();
+                Assert.Equal(gray[0, 0, 1] + pins[0], bhl[0], 1e-4);
+
+                form.SetText("comboBox_PINS", "3");
+                Generate.RunOutputOne(form);
+                Assert.Equal("1", File.ReadAllText("cyberStatistics.sta").Trim());
+                Assert.Equal(3, File.ReadAllLines("cyberStatistics-BHL-MAX.sta")[0].Split(' ').Length);
+            }
+        }
+
+        [Fact]
         public void OutputAllWritesEverySetAndEndsReady()
         {
             using (var form = App.Start())

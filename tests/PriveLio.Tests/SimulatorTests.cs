@@ -9,16 +9,14 @@ namespace PriveLio.Tests
 {
     public class SimulatorTests
     {
-        const string Chip = "CyberSD_255_6CH-gd10m-pd5m-0.bin";
-
-        /// <summary>A main form whose Image Analysis tab shows the band simulation of one 6-pin chip.</summary>
-        static SourceDataGen StartWithSimulatedChip()
+        /// <summary>A main form whose Image Analysis tab shows the band simulation of one chip of the given pins.</summary>
+        static SourceDataGen StartWithSimulatedChip(int pins = 6)
         {
             var form = App.Start();
-            form.SetText("comboBox_PINS", "6");
-            form.SetText("comboBox_SimPins", "6");
+            form.SetText("comboBox_PINS", pins.ToString());
+            form.SetText("comboBox_SimPins", pins.ToString());
             Generate.RunOutputOne(form);
-            App.AnswerFileDialog(Chip);
+            App.AnswerFileDialog("CyberSD_255_" + pins + "CH-gd10m-pd5m-0.bin");
             form.Press("button_SelectCB_Click");
             return form;
         }
@@ -38,6 +36,14 @@ namespace PriveLio.Tests
                 Assert.Equal("1", form.Get<ComboBox>("comboBox_Grid").Text);
                 Assert.NotNull(form.Get<PictureBox>("pictureBox_DVOC").Image);
             }
+        }
+
+        [Fact]
+        public void BandSimulationGivesPinsLeftOverFromThreeTheirOwnPixel()
+        {
+            using (var form = StartWithSimulatedChip(4))
+            using (var band = new Bitmap("ChipBandSim_4x1D-AABB.bmp"))
+                Assert.Equal(new Size(2, 1024), band.Size);
         }
 
         [Fact]

@@ -42,6 +42,12 @@ namespace PriveLio.Tests
                 Assert.Equal("", gamma.Column(1)[3]);
                 Assert.Equal("0", gamma.Column(2)[3]);
 
+                // A file of fewer than 14 lines leaves the missing rows empty.
+                File.WriteAllLines("GammaTable.txt", lines.Take(5));
+                form.Press("button_LoadGamma_Click");
+                Assert.Equal("5", gamma.Column(2)[4]);
+                Assert.Equal("0", gamma.Column(2)[13]);
+
                 File.Delete("GammaTable.txt");
                 form.Press("button_LoadGamma_Click");
                 Assert.Equal("9.2", gamma.Column(2)[0]);
