@@ -233,6 +233,7 @@ namespace PriveLio
                 // The checked file name is assigned back to tName, so ImageAnalysis below opens
                 // the file that was actually written.
                 bufBMP.Save(tName = String_PowerExtend.CheckAddFileNameCLF(tName, false, "-"));
+                bufBMP.Dispose();
                 CLF.InfoCMD("Image <" + tName + "> is Created!");
             }
             // This runs after the using block has closed the reader. A header mismatch returns
@@ -388,9 +389,9 @@ namespace PriveLio
             {
                 case Keys.F1:
                     // The help text comes from the embedded resource of that name.
-                    StreamReader sr = new StreamReader(
-                            Assembly.GetExecutingAssembly().GetManifestResourceStream("PriveLio.CTF.Readme.ctf"));
-                    CLF.ShowReadmeCyber(sr.ReadToEnd());
+                    using (StreamReader sr = new StreamReader(
+                            Assembly.GetExecutingAssembly().GetManifestResourceStream("PriveLio.CTF.Readme.ctf")))
+                        CLF.ShowReadmeCyber(sr.ReadToEnd());
                     break;
                 case Keys.Escape:
                     panel_Control.Visible = !panel_Control.Visible;
@@ -513,7 +514,7 @@ namespace PriveLio
             // keeps its place.
             trackBar_Rect.Maximum = mImage.Height - 1;
             // Maps the image row to a control pixel: row 100 of 400 in a 200-pixel box gives 50.
-            UpdateRect(pictureBox_Rect, Row * pictureBox_DVOC.Height / mImage.Height, pictureBox_DVOC);
+            UpdateRect(pictureBox_Rect, Row < 0 ? Row : Row * pictureBox_DVOC.Height / mImage.Height, pictureBox_DVOC);
             return;
         }
         private void UpdateRect(PictureBox PicRect, Int32 ScaleRow = -1, Control Parent = null, Int32 RectHeight = 21)
@@ -531,8 +532,9 @@ namespace PriveLio
             Bitmap bufferRect = new Bitmap(pictureBox_Rect.Width, pictureBox_Rect.Height);
             // White becomes transparent so the image shows through the marker.
             bufferRect.MakeTransparent(Color.White);
-            Graphics g1 = Graphics.FromImage(bufferRect);
-            g1.DrawRectangle(new Pen(Color.Lime), new Rectangle(0, 0, bufferRect.Width - 1, DEFAULT_SETNUM));
+            using (Graphics g1 = Graphics.FromImage(bufferRect))
+            using (Pen pen = new Pen(Color.Lime))
+                g1.DrawRectangle(pen, new Rectangle(0, 0, bufferRect.Width - 1, DEFAULT_SETNUM));
             pictureBox_Rect.Image = bufferRect;
             return;
         }
@@ -597,6 +599,7 @@ namespace PriveLio
                 // text added below.
                 String FileSIO = String_PowerExtend.FileInsertExtCLF(CRS.PN_ChipBandSimBMP, "_" + Pins + "x" + Chips + (isSIOs ? "D" : ""));
                 bufferBMP.Save(FileSIO = String_PowerExtend.CheckAddFileNameCLF(String_PowerExtend.FileInsertExtCLF(FileSIO, "-" + comboBox_SimSort.Text), true, "-"));
+                bufferBMP.Dispose();
                 CLF.InfoCMD("Image <" + FileSIO + "> is Created!");
                 ImageAnalysis(FileSIO);
                 CLF.InfoCMD("TAB:2");

@@ -114,9 +114,10 @@ namespace PriveLio
             Rectangle r = new Rectangle(0, WinRow, width, 1);
             // Collects row WinRow from each of the four 256-row bands into rows 0-3 of a 4-row
             // strip, one source band per strip row.
+            using (Graphics g = Graphics.FromImage(BottomLine))
             while (r0.Y < 4)
             {
-                Graphics.FromImage(BottomLine).DrawImage(pictureBox_DVOC.Image, r0, r, GraphicsUnit.Pixel);
+                g.DrawImage(pictureBox_DVOC.Image, r0, r, GraphicsUnit.Pixel);
                 r0.Y++;
                 r.Y += 256;
             }
@@ -141,6 +142,7 @@ namespace PriveLio
             int NxtFrm = (chop + 2) % 4;
             r0 = new Rectangle(0, 0, width, 1);
             Rectangle rfr = new Rectangle(0, 0, width, 1);
+            using (Graphics g = Graphics.FromImage(bc))
             while (r0.Y < 4)
             {
                 // The line-chop pattern decides for each of the 4 output rows whether it takes the
@@ -150,9 +152,9 @@ namespace PriveLio
                 // Mirrored sort orders (index above 2) use the unswapped strip; the others use the
                 // odd-byte-swapped one.
                 if (bMirror)
-                    Graphics.FromImage(bc).DrawImage(BottomLine, r0, rfr, GraphicsUnit.Pixel);
+                    g.DrawImage(BottomLine, r0, rfr, GraphicsUnit.Pixel);
                 else
-                    Graphics.FromImage(bc).DrawImage(bottomline_mirror, r0, rfr, GraphicsUnit.Pixel);
+                    g.DrawImage(bottomline_mirror, r0, rfr, GraphicsUnit.Pixel);
 
                 r0.Y++;
             }
@@ -189,6 +191,7 @@ namespace PriveLio
                 bc.DrawImage(BottomLine, rfr);
                 rfr.Y += 4;
             }
+            bc.Dispose();
 
             // 6.) Comment Gray Sample
             int RowSet = comboBox_Rows.Text.ParseCLF();
@@ -206,8 +209,8 @@ namespace PriveLio
             {
                 case Keys.Escape: ((Form)sender).Close(); break;
                 case Keys.F1:
-                    StreamReader sr1 = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("PriveLio.CTF.Readme.ctf"));
-                    CLF.ShowReadmeCyber(sr1.ReadToEnd());
+                    using (StreamReader sr1 = new StreamReader(Assembly.GetExecutingAssembly().GetManifestResourceStream("PriveLio.CTF.Readme.ctf")))
+                        CLF.ShowReadmeCyber(sr1.ReadToEnd());
                     break;
                 case Keys.F12:
                     ((Form)sender).WindowState = (((Form)sender).WindowState == FormWindowState.Normal) ?
@@ -520,6 +523,7 @@ namespace PriveLio
                     gfx.DrawImage(BottomLine, r0);
                     r0.Y += 4;
                 }
+                gfx.Dispose();
             }
 
             AVIWriter aw = new AVIWriter();

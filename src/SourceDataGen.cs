@@ -77,8 +77,8 @@ namespace PriveLio
             CLF.Initialize(Handle, richTextBox_Out, richTextBox_CMD, toolStripProgressBar1, toolStripStatusLabel1, TSSL_Version, TSSL_Cyber, tabControl_Output, LINK_TYPE.FOLDER);
 
             Assembly _assembly = Assembly.GetExecutingAssembly();
-            StreamReader sr = new StreamReader(_assembly.GetManifestResourceStream("PriveLio.CTF.Readme.ctf"));
-            CLF.SetReadmeCyber(TSSL_Readme, sr.ReadToEnd());
+            using (StreamReader sr = new StreamReader(_assembly.GetManifestResourceStream("PriveLio.CTF.Readme.ctf")))
+                CLF.SetReadmeCyber(TSSL_Readme, sr.ReadToEnd());
 
             InitMatrix();
         }
@@ -172,6 +172,7 @@ namespace PriveLio
             // sections. It counts up on each accepted value and must stay below 14 for gamma
             // sections and below 255 for the R-table.
             int iGammaCnt = 0;
+            using (file)
             while (!file.EndOfStream)
             {
                 string lineData = file.ReadLine();
@@ -200,11 +201,11 @@ namespace PriveLio
                                if (double.TryParse(data[0], out gammaVoltage[iGammaCnt])) { iGammaCnt++; }
                               
                             }
-                            else if (data.Length == 2 && (int.TryParse(data[0], out iGammaCnt)))        { double.TryParse(data[1], out gammaVoltage[iGammaCnt - 1]); }
+                            else if (data.Length == 2 && (int.TryParse(data[0], out int iVoltage)))     { iGammaCnt = iVoltage; double.TryParse(data[1], out gammaVoltage[iGammaCnt - 1]); }
                             break;
                         case TABLES.GAMMA_LEVEL:
                                if (data.Length == 1)                  { gammaLevel[iGammaCnt++] = data[0]; }
-                            else if (data.Length == 2 && (int.TryParse(data[0], out iGammaCnt)))        { gammaLevel[iGammaCnt - 1] = data[1]; }
+                            else if (data.Length == 2 && (int.TryParse(data[0], out int iLevel)))       { iGammaCnt = iLevel; gammaLevel[iGammaCnt - 1] = data[1]; }
                         break;
                         case TABLES.RESISTANCE:
                             if (data.Length == 1)
@@ -226,7 +227,6 @@ namespace PriveLio
                 // Step Final
                 if (Flag) { iGammaCnt = 0; }
             }
-            if (file != null) { file.Close(); }
 
             // The tables are copied into the form's fields only after the whole file is read, so a
             // partial read never leaves half-updated fields.
