@@ -34,7 +34,7 @@ namespace PriveLio
                 CLF.ShowMessage("Duplicated label <" + label + ">!!");
                 return;
             }
-            Series series1 = new Series(label, yDataLength);
+            Series series1 = new Series(label);
             series1.ChartType = chartType;
             series1.Color = color;
             series1.MarkerSize = markerSize;
@@ -84,7 +84,7 @@ namespace PriveLio
             String label, SeriesChartType chartType, 
             int markerSize, int xIndexShift, int yStartIndex, int yDataLength, int chartIndex)
         {
-            Series series1 = new Series(label, yDataLength);
+            Series series1 = new Series(label);
             series1.ChartType = chartType;
             series1.Color = color;
             series1.MarkerSize = markerSize;
@@ -113,7 +113,7 @@ namespace PriveLio
             {
                 double max = double.MinValue, min = double.MaxValue;
                 var lb = labels.Length > i ? labels[0] + labels[i] : labels[0] + i;
-                Series series1 = new Series(lb, M);
+                Series series1 = new Series(lb);
                 series1.Color = color;
                 series1.ChartType = SeriesChartType.FastLine;
                 series1.MarkerSize = 1;
@@ -144,7 +144,7 @@ namespace PriveLio
             {
                 var lb = label + (i + labelStartOffset);
                 var N = xAxis.Length;
-                Series series1 = new Series(lb, N);
+                Series series1 = new Series(lb);
                 series1.Color = RND.GetRandColorWithSeed(Rand.Next());
                 series1.ChartType = SeriesChartType.Point;
                 series1.MarkerSize = 3;
@@ -158,7 +158,7 @@ namespace PriveLio
         public static void AddSeriesWithMatrixCLF(this Chart chart, ref double[,,] data, Color color, 
             String label, int len, int dim1, int dim2)
         {
-            Series series1 = new Series(label, len);
+            Series series1 = new Series(label);
             series1.Color = color;
             series1.ChartType = SeriesChartType.Line;
             for (int j = 0; j < len; j++)

@@ -212,27 +212,29 @@ namespace PriveLio
                 {
                     temp2 = L + S - L * S;
                 }
+                float temp1 = 2.0f * L - temp2;
 
                 // The hue becomes a fraction of a full turn, so 120 becomes about 0.333.
                 float hDegrees= hsl.H*1.0f/(360*1.0f);
 
                 float temp3;
                 // Each channel is offset by plus or minus one third and wrapped into 0..1. For
-                // example H = 300 gives 0.833 + 0.333 = 1.167, which wraps to 0.167.
+                // example H = 300 gives 0.833 + 0.333 = 1.167, which wraps to 0.167. The wrapped
+                // fraction then places the channel between temp1 and temp2.
                 temp3 = hDegrees + (1/3.0f);
                 if (temp3 < 0) { temp3 += 1; }
                 if (temp3 > 1) { temp3 -= 1; }
-                _R = temp3;
+                _R = HueToChannel(temp1, temp2, temp3);
 
                 temp3 = hDegrees;
                 if (temp3 < 0) { temp3 += 1; }
                 if (temp3 > 1) { temp3 -= 1; }
-                _G = temp3;
+                _G = HueToChannel(temp1, temp2, temp3);
 
                 temp3 = hDegrees - (1/3.0f);
                 if (temp3 < 0) { temp3 += 1; }
                 if (temp3 > 1) { temp3 -= 1; }
-                _B = temp3;
+                _B = HueToChannel(temp1, temp2, temp3);
 
             }
 
@@ -241,6 +243,18 @@ namespace PriveLio
             _B *= 255.0f;
 
             return new ColorRGB((int)_R, (int)_G, (int)_B);
+        }
+
+        /// <summary>
+        /// Places one channel between temp1 and temp2 by its hue fraction temp3 (0..1): rising over
+        /// the first sixth, temp2 up to one half, falling back to temp1 by two thirds.
+        /// </summary>
+        private static float HueToChannel(float temp1, float temp2, float temp3)
+        {
+            if (6 * temp3 < 1) return temp1 + (temp2 - temp1) * 6 * temp3;
+            if (2 * temp3 < 1) return temp2;
+            if (3 * temp3 < 2) return temp1 + (temp2 - temp1) * (2 / 3.0f - temp3) * 6;
+            return temp1;
         }
     }
 
@@ -526,7 +540,7 @@ namespace PriveLio
                 // 0.5.
                 sl = (fmax - fmin) / (l * 2);
             }
-            else if (l > 0.5)
+            else if (l >= 0.5)
             {
                 sl = (fmax - fmin) / (2 - 2 * l);
             }

@@ -36,28 +36,28 @@ namespace PriveLio
 
         public static void CheckSetMaxMinCLF(this double value, ref double max, ref double min)
         {
-            // else-if: a value that raises max is not compared with min, so with start values like
-            // max=min=0 the first value may update only one side.
+            // Both sides are checked, so a first value against start values of max=MinValue and
+            // min=MaxValue sets both.
             if (value > max) max = value;
-            else if (value < min) min = value;
+            if (value < min) min = value;
         }
 
         public static void CheckSetMaxMinCLF(this int value, ref int max, ref int min)
         {
             if (value > max) max = value;
-            else if (value < min) min = value;
+            if (value < min) min = value;
         }
 
         public static double CheckSetMaxMinPassCLF(this double value, ref double max, ref double min)
         {
-            if (value > max) max = value; else if (value < min) min = value;
+            if (value > max) max = value; if (value < min) min = value;
 
             return value;
         }
 
         public static int CheckSetMaxMinPassCLF(this int value, ref int max, ref int min)
         {
-            if (value > max) max = value; else if (value < min) min = value;
+            if (value > max) max = value; if (value < min) min = value;
 
             return value;
         }
@@ -150,9 +150,9 @@ namespace PriveLio
         public static int DivCLF(this int A, int div)
         {
             // C# truncates toward zero; this rounds toward negative infinity, so -7 div 2 gives
-            // -4, not -3.
+            // -4, not -3, and 7 div -2 gives -4 too.
             int outDiv = A / div;
-            if (A < 0 && A % div != 0) outDiv--;
+            if ((A < 0) != (div < 0) && A % div != 0) outDiv--;
 
             return outDiv;
         }
@@ -183,10 +183,10 @@ namespace PriveLio
                     grid--;
                 }
             }
-            else if (x >= 1000)  // GAM K
+            else if (x >= 1000 && !double.IsInfinity(x))  // GAM K
             {
                 // 12345 becomes 12.345 with grid 1, printed "12.345K". Infinity never drops below
-                // 1000, so this loop would not end.
+                // 1000, so it goes to the plain return instead.
                 while (x >= 1000)
                 {
                     x = x / 1000.0;

@@ -128,19 +128,19 @@ namespace PriveLio
         static public String FileInsertExtCLF(this string pn,string key)
         {
             // The last dot is used, so "a.tar.gz" with "-1" gives "a.tar-1.gz". A dot in a folder
-            // name with no extension in the file puts the key inside the folder name.
-            int pos = pn.Contains(".") ? pn.LastIndexOf('.') : pn.Length;
+            // name does not count, so a file with no extension gets the key at its end.
+            int pos = pn.LastIndexOf('.') > pn.LastIndexOfAny(new[] { '\\', '/' }) ? pn.LastIndexOf('.') : pn.Length;
 
             return pn.Insert(pos, key);
         }
 
         static public bool IsFileExtCLF(this string pn, string pext)
         {
-            // Accepts the extension with or without a leading dot. A path with no dot makes
-            // Substring(-1) throw.
+            // Accepts the extension with or without a leading dot. A path with no dot has no
+            // extension.
             if (pext[0] != '.') pext = '.' + pext;
 
-            return pn.Substring(pn.LastIndexOf('.')) == pext;
+            return pn.Contains(".") && pn.Substring(pn.LastIndexOf('.')) == pext;
         }
         /// <summary>
         /// Replace file extension
@@ -150,7 +150,7 @@ namespace PriveLio
         /// <returns>Path with the new extension</returns>
         static public String FileChangeExtCLF(this string pn, string pext)
         {
-            int pos = pn.Contains(".") ? pn.LastIndexOf('.') : pn.Length;
+            int pos = pn.LastIndexOf('.') > pn.LastIndexOfAny(new[] { '\\', '/' }) ? pn.LastIndexOf('.') : pn.Length;
 
             if (pext[0] == '.') return pn.Substring(0, pos) + pext;
             else return pn.Substring(0, pos) + "." + pext;
@@ -159,7 +159,7 @@ namespace PriveLio
         static public string FilePostfixCLF(this string pn, string postfix)
         {
             // Removes the extension; the postfix must bring its own extension if one is wanted.
-            int pos = pn.Contains(".") ? pn.LastIndexOf('.') : pn.Length;
+            int pos = pn.LastIndexOf('.') > pn.LastIndexOfAny(new[] { '\\', '/' }) ? pn.LastIndexOf('.') : pn.Length;
 
             return pn.Substring(0, pos) + postfix;
         }
@@ -203,14 +203,14 @@ namespace PriveLio
         static public string[] SplitSubModCLF(this string str, int step)
         {
             // Ceiling division: length 10, step 4 gives 3 parts "4,4,2". An empty string gives 0
-            // parts, and the index stringLine-1 below then throws.
+            // parts.
             int stringLine = (str.Length + (step - 1)) / step;
             var o = new string[stringLine];
             for (int i = 0; i < stringLine - 1; i++)
             {
                 o[i] = str.Substring(i * step, step);
             }
-            o[stringLine - 1] = str.Substring((stringLine - 1) * step);
+            if (stringLine > 0) o[stringLine - 1] = str.Substring((stringLine - 1) * step);
 
             return o;
         }

@@ -245,7 +245,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         public Series() { }
 
-        public Series(string name, int yValues) { Name = name; }
+        public Series(string name) { Name = name; }
 
         public string Name { get; set; }
         public string ChartArea { get; set; }

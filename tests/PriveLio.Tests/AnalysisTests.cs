@@ -41,6 +41,15 @@ namespace PriveLio.Tests
                 Assert.Equal(9, chart.Series.Count);
                 var average = File.ReadAllText(Asc.Replace(".asc", "_vh_avg.asc")).Split(' ').Select(double.Parse).ToArray();
                 Assert.InRange(average[0], 9.0, 9.4);
+                // Each gray's maximum and minimum are those of its four pins, whatever their order.
+                var pins = File.ReadAllLines(Asc).Select(double.Parse).ToArray();
+                var max = File.ReadAllText(Asc.Replace(".asc", "_vh_max.asc")).Split(' ').Select(double.Parse).ToArray();
+                var min = File.ReadAllText(Asc.Replace(".asc", "_vh_min.asc")).Split(' ').Select(double.Parse).ToArray();
+                for (int gray = 0; gray < 256; gray++)
+                {
+                    Assert.Equal(pins.Skip(gray * 4).Take(4).Max(), max[gray], 1e-4);
+                    Assert.Equal(pins.Skip(gray * 4).Take(4).Min(), min[gray], 1e-4);
+                }
             }
         }
 
