@@ -123,11 +123,11 @@ namespace PriveLio
 
             xKeys.CheckAddCLF(SettingKeysCLF.NONTOOLSTRIP);
 
-            // The version label is set up only on the first call. Each call to SetVersionLinkCyber
-            // adds another link and another LinkClicked handler.
+            // The version label is set up only on the first call that supplies one. Each call to
+            // SetVersionLinkCyber adds another link and another LinkClicked handler.
             if (xKeys.Contains(SettingKeysCLF.CYBER_LINK_SET))
                 return;
-            else
+            else if (VersionCyber != null)
             {
                 SetVersionLinkCyber(VersionCyber);
 
@@ -165,9 +165,9 @@ namespace PriveLio
                 return;
             else 
             {
-                // The key is recorded only when a cyber label is supplied, so a later call that
-                // passes one can still set it up.
-                if (cyber != null)
+                // The key is recorded only when both labels are supplied, so a later call that
+                // passes them can still set it up.
+                if (cyber != null && version != null)
                 {
                     SetVersionLinkCyber(cyber, version);
                     xKeys.Add(SettingKeysCLF.CYBER_LINK_SET);
@@ -275,7 +275,7 @@ namespace PriveLio
                                 DelayRestControlsOn();
                                 break;
                             default:
-                                if (int.TryParse(sary[2], out num))
+                                if (sary.Length > 2 && int.TryParse(sary[2], out num))
                                     xProgress.Value = num < 100 ? num : 100;
                                 break;
                         }
@@ -296,7 +296,7 @@ namespace PriveLio
                     break;
 
                 case "TAB:":
-                    if (sary.Length > 1)
+                    if (sary.Length > 1 && xTAB != null)
                         xTAB.SelectedIndex = StringParse_PowerExtend.ParseCLF(sary[1]);
                     break;
 
@@ -307,9 +307,9 @@ namespace PriveLio
                         // A path written as "<path>" after at least one leading character is made
                         // absolute and rewritten as a file URI, so the detected link opens the
                         // file. The output keeps the text up to and including '<', then the URI,
-                        // then everything from '>' onward. A '<' at index 0 does not trigger this
-                        // conversion.
-                        if (str.IndexOf("<") > 0)
+                        // then everything from '>' onward. A '<' at index 0, or one with no '>'
+                        // after it, does not trigger this conversion.
+                        if (str.IndexOf("<") > 0 && str.IndexOf(">") > str.IndexOf("<"))
                         {
                             xCMD.AppendText(str.Substring(0, str.IndexOf("<") + 1));
 
@@ -1078,6 +1078,7 @@ namespace PriveLio
             });
 
             ff.ShowDialog();
+            ff.Dispose();
         }
 
         private static string getVersionInfo()

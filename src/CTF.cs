@@ -18,11 +18,12 @@ namespace PriveLio
         /// <summary>
         /// A key is in RUN_KEYS while its routine is scheduled; PAUSE_KEYS and STOP_KEYS only take
         /// effect for keys also in RUN_KEYS. These lists are read and changed from thread-pool
-        /// continuations without any lock.
+        /// continuations, so every access holds KEYS_LOCK.
         /// </summary>
         private static List<string> RUN_KEYS = new List<string>();
         private static List<string> STOP_KEYS = new List<string>();
         private static List<string> PAUSE_KEYS = new List<string>();
+        private static readonly object KEYS_LOCK = new object();
 
         /// <summary>
         /// The routine's return value becomes the argument of its next run, so state can be carried
@@ -122,28 +123,31 @@ namespace PriveLio
         {
             // Stop is checked before pause, so a paused routine still ends on its next tick. All
             // three lists drop the key, so it can be started again.
-            if (STOP_KEYS.Contains(StopKey))
+            lock (KEYS_LOCK)
             {
-                RUN_KEYS.Remove(StopKey);
-                PAUSE_KEYS.Remove(StopKey);
-                STOP_KEYS.Remove(StopKey);
+                if (STOP_KEYS.Contains(StopKey))
+                {
+                    RUN_KEYS.Remove(StopKey);
+                    PAUSE_KEYS.Remove(StopKey);
+                    STOP_KEYS.Remove(StopKey);
 
-                return;
-            }
-            if (PAUSE_KEYS.Contains(StopKey))
-            {
-                // While paused, the routine keeps polling every inter_ms without calling Run, and
-                // obj is kept unchanged.
-                Task.Delay(inter_ms).ContinueWith(_ => 
-                    { RoutineRun(Run, inter_ms, StopKey, obj); });
+                    return;
+                }
+                if (PAUSE_KEYS.Contains(StopKey))
+                {
+                    // While paused, the routine keeps polling every inter_ms without calling Run, and
+                    // obj is kept unchanged.
+                    Task.Delay(inter_ms).ContinueWith(_ => 
+                        { RoutineRun(Run, inter_ms, StopKey, obj); });
 
-                return;
+                    return;
+                }
             }
                 // Run executes inside the continuation, and its result feeds the next tick. An
-                // exception thrown by Run ends the chain silently because the faulted task is
-                // never observed, and the key stays in RUN_KEYS.
+                // exception thrown by Run ends the chain, and RoutineFault frees the key.
                 Task.Delay(inter_ms).ContinueWith(_ =>
-                    { RoutineRun(Run,inter_ms, StopKey, Run(obj)); });
+                    { RoutineRun(Run,inter_ms, StopKey, Run(obj)); })
+                    .ContinueWith(t => RoutineFault(t, StopKey), TaskContinuationOptions.OnlyOnFaulted);
         }
         /// <summary>
         /// Execute a routine after a delay time.
@@ -158,28 +162,47 @@ namespace PriveLio
         {
             // Same stop, pause and run sequence as the fixed-interval overload, but with a random
             // wait.
-            if (STOP_KEYS.Contains(StopKey))
+            lock (KEYS_LOCK)
             {
-                RUN_KEYS.Remove(StopKey);
-                PAUSE_KEYS.Remove(StopKey);
-                STOP_KEYS.Remove(StopKey);
+                if (STOP_KEYS.Contains(StopKey))
+                {
+                    RUN_KEYS.Remove(StopKey);
+                    PAUSE_KEYS.Remove(StopKey);
+                    STOP_KEYS.Remove(StopKey);
 
-                return;
-            }
-            if (PAUSE_KEYS.Contains(StopKey))
-            {
-                // While paused, polling uses inter_ms * iteraion, the mean of the random wait
-                // below is close to this.
-                Task.Delay(inter_ms * iteraion).ContinueWith(_ => 
-                    { RoutineRun(Run, inter_ms, iteraion, StopKey, obj); });
+                    return;
+                }
+                if (PAUSE_KEYS.Contains(StopKey))
+                {
+                    // While paused, polling uses inter_ms * iteraion, the mean of the random wait
+                    // below is close to this.
+                    Task.Delay(inter_ms * iteraion).ContinueWith(_ => 
+                        { RoutineRun(Run, inter_ms, iteraion, StopKey, obj); });
 
-                return;
+                    return;
+                }
             }
                 // The sum of iteraion draws from [1,19] has mean 10*iteraion, so the wait averages
                 // inter_ms*iteraion. For example inter_ms=100 and iteraion=3: the sum is 3..57 and
                 // the wait is 30..570 ms.
                 Task.Delay(RND.GetRandomInt(1,20,iteraion)*inter_ms/10).ContinueWith(_ =>
-                    { RoutineRun(Run, inter_ms, iteraion, StopKey, Run(obj)); });
+                    { RoutineRun(Run, inter_ms, iteraion, StopKey, Run(obj)); })
+                    .ContinueWith(t => RoutineFault(t, StopKey), TaskContinuationOptions.OnlyOnFaulted);
+        }
+
+        /// <summary>
+        /// Ends a routine whose Run threw: the exception is observed and the key leaves all three
+        /// lists, so it can be started again.
+        /// </summary>
+        private static void RoutineFault(Task faulted, String key)
+        {
+            _ = faulted.Exception;
+            lock (KEYS_LOCK)
+            {
+                RUN_KEYS.Remove(key);
+                PAUSE_KEYS.Remove(key);
+                STOP_KEYS.Remove(key);
+            }
         }
 
         /// <summary>
@@ -192,15 +215,16 @@ namespace PriveLio
         /// <param name="obj">Routine params</param>
         public static void CheckRoutineRun(RoutineFunc Run, int inter_ms, String RunKey, object obj)
         {
-            // check if key is in list
-            if (RUN_KEYS.Contains(RunKey))
+            // check if key is in list, and add it in the same step
+            bool isAdded;
+            lock (KEYS_LOCK) isAdded = RUN_KEYS.CheckAddCLF(RunKey);
+            if (!isAdded)
             {
                 // A key can drive only one routine at a time; a second start with the same key is
                 // refused.
                 MessageBox.Show("Duplicate RUN_KEY <" + RunKey + ">");
                 return;
             }
-            RUN_KEYS.Add(RunKey);
 
             // The first Run happens only after one interval has passed, never immediately.
             Task.Delay(inter_ms).ContinueWith(_ =>
@@ -218,15 +242,16 @@ namespace PriveLio
         /// <param name="obj">Routine params</param>
         public static void CheckRoutineRun(RoutineFunc Run, int inter_ms, int iteration, String RunKey, object obj)
         {
-            // check if key is in list
-            if (RUN_KEYS.Contains(RunKey))
+            // check if key is in list, and add it in the same step
+            // The key is registered before the first tick, so pause or stop calls work during the
+            // initial delay.
+            bool isAdded;
+            lock (KEYS_LOCK) isAdded = RUN_KEYS.CheckAddCLF(RunKey);
+            if (!isAdded)
             {
                 MessageBox.Show("Duplicate RUN_KEY <" + RunKey + ">");
                 return;
             }
-            // The key is registered before the first tick, so pause or stop calls work during the
-            // initial delay.
-            RUN_KEYS.Add(RunKey);
 
             // With iteration 0 the random sum would always be 0, so a fixed interval is used
             // instead.
@@ -234,7 +259,7 @@ namespace PriveLio
                 Task.Delay(inter_ms).ContinueWith(_ =>
                     { RoutineRun(Run, inter_ms, RunKey, obj); });
             else
-                Task.Delay(RND.GetRandomInt(1, 20, iteration) * (inter_ms / 10)).ContinueWith(_ =>
+                Task.Delay(RND.GetRandomInt(1, 20, iteration) * inter_ms / 10).ContinueWith(_ =>
                     { RoutineRun(Run, inter_ms, iteration, RunKey, obj); });
         }
         /// <summary>
@@ -244,16 +269,19 @@ namespace PriveLio
         public static void RoutinePause(String key)
         {
             // check if key is in list
-            if (PAUSE_KEYS.Contains(key))
+            lock (KEYS_LOCK)
             {
-                // Calling again on a paused key resumes it, so pause works as a toggle.
-                PAUSE_KEYS.Remove(key); // one more calling to remove break
-            }
-            else if (RUN_KEYS.Contains(key))
-            {
-                // Keys that are not running are ignored, so no pause entry is left over for a
-                // later start.
-                PAUSE_KEYS.Add(key);    // first calling to break
+                if (PAUSE_KEYS.Contains(key))
+                {
+                    // Calling again on a paused key resumes it, so pause works as a toggle.
+                    PAUSE_KEYS.Remove(key); // one more calling to remove break
+                }
+                else if (RUN_KEYS.Contains(key))
+                {
+                    // Keys that are not running are ignored, so no pause entry is left over for a
+                    // later start.
+                    PAUSE_KEYS.Add(key);    // first calling to break
+                }
             }
         }
         /// <summary>
@@ -263,15 +291,18 @@ namespace PriveLio
         public static void RoutineStop(String key)
         {
             // check if key is in list
-            if (RUN_KEYS.Contains(key))
+            lock (KEYS_LOCK)
             {
-                // CheckAddCLF is used rather than Add, so repeated stop calls before the next tick
-                // don't pile up entries.
-                STOP_KEYS.CheckAddCLF(key);
-            }
-            else
-            {
-                CLF.InfoCMD(key + " is not Running!");
+                if (RUN_KEYS.Contains(key))
+                {
+                    // CheckAddCLF is used rather than Add, so repeated stop calls before the next tick
+                    // don't pile up entries.
+                    STOP_KEYS.CheckAddCLF(key);
+                }
+                else
+                {
+                    CLF.InfoCMD(key + " is not Running!");
+                }
             }
         }
 
@@ -280,8 +311,9 @@ namespace PriveLio
         /// </summary>
         public static void RoutineStopAll()
         {
-            // A routine removes its key from RUN_KEYS when it stops, so a routine ending on
-            // another thread during this loop can throw InvalidOperationException.
+            // A routine removes its key from RUN_KEYS when it stops, so the loop holds KEYS_LOCK
+            // to keep a routine ending on another thread from changing the list under it.
+            lock (KEYS_LOCK)
             foreach (var key in RUN_KEYS)
             {
                 STOP_KEYS.CheckAddCLF(key);

@@ -50,10 +50,9 @@ namespace PriveLio
             do
             {
                 start = rtb.Find(Key, start, RichTextBoxFinds.None);
-                // Find returns -1 when nothing more is found. A match at position 0 is also
-                // treated as the end, so a key at the very start is never coloured and the search
-                // stops there. An empty key would keep matching without advancing.
-                if (start > 0)
+                // Find returns -1 when nothing more is found; a match at position 0 is coloured
+                // like any other. An empty key would keep matching without advancing.
+                if (start >= 0)
                 {
                     // Only the start is moved, so the colour applies to whatever length the
                     // current selection has, which after Find is the matched key.
@@ -62,7 +61,7 @@ namespace PriveLio
                     rtb.SelectionBackColor = Back;
                     start += Key.Length;
                 }
-            } while (start > 0);
+            } while (start >= 0);
         }
         /// <summary>
         /// Each key is searched on its own from the same start, and later keys overwrite the

@@ -11,7 +11,7 @@ namespace PriveLio
     {
         /// <summary>
         /// A single shared Random; System.Random is not thread-safe, and these methods are called
-        /// from routine threads.
+        /// from routine threads, so every draw locks it.
         /// </summary>
         private static Random rnd = new Random();
 
@@ -19,7 +19,7 @@ namespace PriveLio
         /// Get a random seed
         /// </summary>
         /// <returns>Seed</returns>
-        public static int GetRandomSeed() { return rnd.Next(); }
+        public static int GetRandomSeed() { lock (rnd) return rnd.Next(); }
 
         /// <summary>
         /// Get an random int
@@ -30,7 +30,7 @@ namespace PriveLio
         public static int GetRandomInt(int min, int max)
         {
             // max is exclusive: GetRandomInt(1,20) gives 1..19.
-            return rnd.Next(min, max);
+            lock (rnd) return rnd.Next(min, max);
         }
 
         /// <summary>

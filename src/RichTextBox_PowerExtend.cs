@@ -90,6 +90,7 @@ namespace PriveLio
             xColorForeL = xColorForeD;
             xColorBackL = xColorBackD;
             xIndentL = xIndentD;
+            xIndentStepL = xIndentStepD;
             xIndentRank = 0;
             xLineCMD = false;
         }
@@ -147,7 +148,7 @@ namespace PriveLio
             Boolean tag = false;
             // A trailing '~' makes the commands also replace the defaults, so they persist across
             // lines for the rest of the call.
-            if (cmd.Last() == '~')
+            if (cmd.LastOrDefault() == '~')
             {
                 tag = true;
                 cmd = cmd.Substring(0, cmd.Length - 1);
@@ -157,9 +158,9 @@ namespace PriveLio
             for (int i = 0; i < cmds.Length; i++)
             {
                 // Commands are upper-cased, so colour names and the CMD keyword are
-                // case-insensitive. An empty command between two commas throws on First().
+                // case-insensitive. An empty command, as in an empty tag, matches no case.
                 var one = cmds[i].Trim().ToUpper();
-                switch (one.First())
+                switch (one.FirstOrDefault())
                 {
                     case '#':
                         {
@@ -176,7 +177,7 @@ namespace PriveLio
                     case '$':
                         {
                             // $key="...."
-                            var items = cmds[i].Split('=');
+                            var items = cmds[i].Split(new[] { '=' }, 2);
                             // The raw, non-upper-cased part is used here so the macro text keeps
                             // its case.
                             var key = items[0].Trim().Substring(1); // remove '$'
@@ -194,7 +195,7 @@ namespace PriveLio
                                 for(int j = i + 1; j < cmds.Length; j++)
                                 {
                                     pos2 = cmds[j].IndexOf('"');
-                                    if (pos2 > 0)
+                                    if (pos2 >= 0)
                                     {
                                         val = val + "," + cmds[j].Substring(0, pos2);
                                         i = j;
@@ -240,7 +241,7 @@ namespace PriveLio
                             fcmd = fcmd.Replace("B", "").Replace("I", "").Replace("S", "").Replace("U", "").Replace("R", "").Replace("D", "").Replace("'", "");
                             var fsize = fcmd.ParseCLF();
                             var font = fsize > 6 ? new Font(xFontL.FontFamily, fsize):xFontL;
-                            xFontL = new Font(font, fstyle);
+                            rtb.SetFontCTF(new Font(font, fstyle), tag);
                         }
                         break;
                     case 'C':
@@ -356,7 +357,9 @@ namespace PriveLio
                                 rtb.ParseCommandCLF(cCMD);
                             else
                                 rtb.ParseCommandCLF(cCMD, ctag);
-                            posEnd = posClose + 1;
+                            // A quoted tag without its closing "> ends tag parsing for the line,
+                            // as a \< without > does.
+                            posEnd = posClose < 0 ? -1 : posClose + 1;
                         }
 						else
                             posEnd = -1;

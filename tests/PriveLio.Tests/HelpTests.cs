@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using PriveLio.Properties;
 using Xunit;
@@ -27,6 +28,19 @@ namespace PriveLio.Tests
                 form.Get<ToolStripStatusLabel>("TSSL_Readme").PerformClick();
                 Assert.Equal("Readme", shown);
             }
+        }
+
+        [Fact]
+        public void HelpTextSkipsEmptyAndUnclosedTags()
+        {
+            var text = Task.Run(() =>
+            {
+                var rtb = new RichTextBox();
+                rtb.AppendCTF("a\\<>b\\<.x>c\nd\\<\"open>e");
+                return rtb.Text;
+            });
+            Assert.True(text.Wait(5000));
+            Assert.Equal("abxc\nd\n", text.Result);
         }
 
         [Fact]
