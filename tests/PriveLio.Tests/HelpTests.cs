@@ -31,7 +31,7 @@ namespace PriveLio.Tests
         }
 
         [Fact]
-        public void HelpTextSkipsEmptyAndUnclosedTags()
+        public async Task HelpTextSkipsEmptyAndUnclosedTags()
         {
             var text = Task.Run(() =>
             {
@@ -39,8 +39,8 @@ namespace PriveLio.Tests
                 rtb.AppendCTF("a\\<>b\\<.x>c\nd\\<\"open>e");
                 return rtb.Text;
             });
-            Assert.True(text.Wait(5000));
-            Assert.Equal("abxc\nd\n", text.Result);
+            Assert.Same(text, await Task.WhenAny(text, Task.Delay(5000)));
+            Assert.Equal("abxc\nd\n", await text);
         }
 
         [Fact]
