@@ -6,11 +6,11 @@ namespace PriveLio
     /// <summary>
     /// function for List<T> extenssion
     /// <para></para>
-    /// <para>///========================  ArrayList_PoewrExtend ==============</para>
+    /// <para>///========================  ArrayList_PowerExtend ==============</para>
     /// <para></para>
     /// </summary>
-    //========================  ArrayList_PoewrExtend ==============
-    public static class ArrayList_PoewrExtend
+    //========================  ArrayList_PowerExtend ==============
+    public static class ArrayList_PowerExtend
     {
         /// <summary>
         /// Adds the key only if it is not there yet. Returns false for a duplicate, and the

@@ -155,10 +155,10 @@ namespace PriveLio
         /// </summary>
         /// <param name="Run">Routines to be executed</param>
         /// <param name="inter_ms">Time Delay (ms)</param>
-        /// <param name="iteraion">Number of random values summed to scale the interval</param>
+        /// <param name="iteration">Number of random values summed to scale the interval</param>
         /// <param name="StopKey">Stop/Pause/Run Key</param>
         /// <param name="obj">Routine params</param>
-        public static void RoutineRun(RoutineFunc Run, int inter_ms, int iteraion, String StopKey, object obj)
+        public static void RoutineRun(RoutineFunc Run, int inter_ms, int iteration, String StopKey, object obj)
         {
             // Same stop, pause and run sequence as the fixed-interval overload, but with a random
             // wait.
@@ -174,19 +174,19 @@ namespace PriveLio
                 }
                 if (PAUSE_KEYS.Contains(StopKey))
                 {
-                    // While paused, polling uses inter_ms * iteraion, the mean of the random wait
+                    // While paused, polling uses inter_ms * iteration, the mean of the random wait
                     // below is close to this.
-                    Task.Delay(inter_ms * iteraion).ContinueWith(_ => 
-                        { RoutineRun(Run, inter_ms, iteraion, StopKey, obj); });
+                    Task.Delay(inter_ms * iteration).ContinueWith(_ => 
+                        { RoutineRun(Run, inter_ms, iteration, StopKey, obj); });
 
                     return;
                 }
             }
-                // The sum of iteraion draws from [1,19] has mean 10*iteraion, so the wait averages
-                // inter_ms*iteraion. For example inter_ms=100 and iteraion=3: the sum is 3..57 and
+                // The sum of iteration draws from [1,19] has mean 10*iteration, so the wait averages
+                // inter_ms*iteration. For example inter_ms=100 and iteration=3: the sum is 3..57 and
                 // the wait is 30..570 ms.
-                Task.Delay(RND.GetRandomInt(1,20,iteraion)*inter_ms/10).ContinueWith(_ =>
-                    { RoutineRun(Run, inter_ms, iteraion, StopKey, Run(obj)); })
+                Task.Delay(RND.GetRandomInt(1,20,iteration)*inter_ms/10).ContinueWith(_ =>
+                    { RoutineRun(Run, inter_ms, iteration, StopKey, Run(obj)); })
                     .ContinueWith(t => RoutineFault(t, StopKey), TaskContinuationOptions.OnlyOnFaulted);
         }
 

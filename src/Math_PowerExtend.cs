@@ -168,8 +168,8 @@ namespace PriveLio
             // Zero would never reach 1 by scaling, so it returns early.
             if (x == 0) return "0";
 
-            bool negtive = x < 0;
-            x = negtive ? -x : x;
+            bool negative = x < 0;
+            x = negative ? -x : x;
             
             int grid = 0;
 
@@ -193,7 +193,7 @@ namespace PriveLio
                     grid++;
                 }
             }
-            else return (negtive ? "-" : "") + x;
+            else return (negative ? "-" : "") + x;
 
             string out_s = "";
 
@@ -220,7 +220,7 @@ namespace PriveLio
 
             // x prints with the default double format, so after scaling it can carry long
             // fractions such as "2.4999999999999996m".
-            return (negtive ? "-" : "") + x + out_s;
+            return (negative ? "-" : "") + x + out_s;
         }
     }
 }

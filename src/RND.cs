@@ -58,7 +58,7 @@ namespace PriveLio
         /// </summary>
         /// <param name="seed">Initial seed</param>
         /// <returns>Pseudo random based on input seed</returns>
-        public static int GetRandWihSeed(int seed)
+        public static int GetRandWithSeed(int seed)
         {
             // Same seed always gives the same value within one .NET runtime, since the Random
             // algorithm is fixed for it.
@@ -71,13 +71,13 @@ namespace PriveLio
         /// <param name="seed">Initial seed</param>
         /// <param name="iter">Iter</param>
         /// <returns>Pseudo random based on input seed and iter</returns>
-        public static int GetRandWihSeed(int seed, int iter)
+        public static int GetRandWithSeed(int seed, int iter)
         {
             // Each step reseeds with the previous output, so (seed, iter) always maps to the same
             // value; iter <= 0 returns the seed itself.
             for (int i = 0; i < iter; i++)
             {
-                seed = GetRandWihSeed(seed);
+                seed = GetRandWithSeed(seed);
             }
 
             return seed;

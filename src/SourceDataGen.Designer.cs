@@ -663,7 +663,7 @@ namespace PriveLio
             this.panel_AnalysisLS.Name = "panel_AnalysisLS";
             this.panel_AnalysisLS.Size = new System.Drawing.Size(46, 72);
             this.panel_AnalysisLS.TabIndex = 2;
-            this.panel_AnalysisLS.Resize += new System.EventHandler(this.panel2_Resize);
+            this.panel_AnalysisLS.Resize += new System.EventHandler(this.panel_AnalysisLS_Resize);
             // 
             // trackBar_Rect
             // 
@@ -686,7 +686,7 @@ namespace PriveLio
             this.panel_AnalysisRS.Name = "panel_AnalysisRS";
             this.panel_AnalysisRS.Size = new System.Drawing.Size(49, 72);
             this.panel_AnalysisRS.TabIndex = 3;
-            this.panel_AnalysisRS.Resize += new System.EventHandler(this.panel3_Resize);
+            this.panel_AnalysisRS.Resize += new System.EventHandler(this.panel_AnalysisRS_Resize);
             // 
             // panel_AnalysisChart
             // 

@@ -23,10 +23,10 @@ namespace PriveLio
         #region -- Private functions --
 
         /// <summary>
-        /// Generate gray-level-votage mapping.
+        /// Generate gray-level-voltage mapping.
         /// </summary>
         /// <param name="output">show messge in CMD panel</param>
-        private void genGrayVotage(bool output = true)
+        private void genGrayVoltage(bool output = true)
         {
             if (output)
             {
@@ -39,8 +39,8 @@ namespace PriveLio
             {
                 string grayStart = mGammaTable[0, posnStart];
                 string grayEnd = mGammaTable[0, posnStart + 1];
-                string votageStart = mGammaTable[1, posnStart];
-                string votageEnd = mGammaTable[1, posnStart + 1];
+                string voltageStart = mGammaTable[1, posnStart];
+                string voltageEnd = mGammaTable[1, posnStart + 1];
 
                 // A label starting with "P" counts as positive polarity and any other prefix as
                 // negative. The rest of the label must parse as an int, because it is used
@@ -49,8 +49,8 @@ namespace PriveLio
                 bool isPositiveEnd = grayEnd.StartsWith("P");
                 int n1 = int.Parse(grayStart.Substring(1, grayStart.Length - 1));
                 int n2 = int.Parse(grayEnd.Substring(1, grayEnd.Length - 1));
-                double v1 = double.Parse(votageStart);
-                double v2 = double.Parse(votageEnd);
+                double v1 = double.Parse(voltageStart);
+                double v2 = double.Parse(voltageEnd);
                 // A segment whose two ends have different polarity is skipped, so neither end gets
                 // an interpolated value from it.
                 if (isPositiveStart == isPositiveEnd)
@@ -78,19 +78,19 @@ namespace PriveLio
                     {
                         st = n1;
                         ed = n2;
-                        mGraySW[st, polarity, 0] = srtAV = this.CalcVoltageMappng(v1, VDDA, VSSA, VDDE, VSSE) + aGS;
-                        mGraySW[ed, polarity, 0] = endAV = this.CalcVoltageMappng(v2, VDDA, VSSA, VDDE, VSSE) + aGE;
-                        mGraySW[st, polarity, 1] = srtBV = this.CalcVoltageMappng(v1, VDDB, VSSB, VDDE, VSSE) + bGS;
-                        mGraySW[ed, polarity, 1] = endBV = this.CalcVoltageMappng(v2, VDDB, VSSB, VDDE, VSSE) + bGE;
+                        mGraySW[st, polarity, 0] = srtAV = this.CalcVoltageMapping(v1, VDDA, VSSA, VDDE, VSSE) + aGS;
+                        mGraySW[ed, polarity, 0] = endAV = this.CalcVoltageMapping(v2, VDDA, VSSA, VDDE, VSSE) + aGE;
+                        mGraySW[st, polarity, 1] = srtBV = this.CalcVoltageMapping(v1, VDDB, VSSB, VDDE, VSSE) + bGS;
+                        mGraySW[ed, polarity, 1] = endBV = this.CalcVoltageMapping(v2, VDDB, VSSB, VDDE, VSSE) + bGE;
                     }
                     else
                     {
                         st = n2;
                         ed = n1;
-                        mGraySW[st, polarity, 0] = srtAV = this.CalcVoltageMappng(v2, VDDA, VSSA, VDDE, VSSE) + aGE;
-                        mGraySW[ed, polarity, 0] = endAV = this.CalcVoltageMappng(v1, VDDA, VSSA, VDDE, VSSE) + aGS;
-                        mGraySW[st, polarity, 1] = srtBV = this.CalcVoltageMappng(v2, VDDB, VSSB, VDDE, VSSE) + bGE;
-                        mGraySW[ed, polarity, 1] = endBV = this.CalcVoltageMappng(v1, VDDB, VSSB, VDDE, VSSE) + bGS;
+                        mGraySW[st, polarity, 0] = srtAV = this.CalcVoltageMapping(v2, VDDA, VSSA, VDDE, VSSE) + aGE;
+                        mGraySW[ed, polarity, 0] = endAV = this.CalcVoltageMapping(v1, VDDA, VSSA, VDDE, VSSE) + aGS;
+                        mGraySW[st, polarity, 1] = srtBV = this.CalcVoltageMapping(v2, VDDB, VSSB, VDDE, VSSE) + bGE;
+                        mGraySW[ed, polarity, 1] = endBV = this.CalcVoltageMapping(v1, VDDB, VSSB, VDDE, VSSE) + bGS;
                     }
 
                     // R is the total ladder resistance between the two breakpoints, that is
@@ -688,13 +688,13 @@ namespace PriveLio
             }
         }
         /// <summary>
-        /// The order matters: genGrayVotage reads the gamma swings set by genGammaSW, and
+        /// The order matters: genGrayVoltage reads the gamma swings set by genGammaSW, and
         /// outputSourceData reads both mGraySW and mPinSW.
         /// </summary>
         private void genOutputOne(bool output = false)
         {
             this.genGammaSW(output);
-            this.genGrayVotage(output);
+            this.genGrayVoltage(output);
             this.genPinSW(output);
             this.outputSourceData();
         }

@@ -306,7 +306,7 @@ namespace PriveLio
             // The gamma switch table is rebuilt first when GRAY_REGEN is set, so gray voltages use
             // fresh data.
             if (getSettings(SDG_BOOL.GRAY_REGEN)) genGammaSW(false);
-            genGrayVotage(true);
+            genGrayVoltage(true);
             plotGammaChart();
         }
         void button_PinSW_Click(object sender, EventArgs e)
@@ -360,12 +360,12 @@ namespace PriveLio
             trackBar_Rect.Value = trackBar_Rect.Maximum - (Int32)trackBar_Rect.Tag;
             ImageAnalysis();
         }
-        private void panel2_Resize(object sender, EventArgs e)
+        private void panel_AnalysisLS_Resize(object sender, EventArgs e)
         {
             // The side panel width follows the chart width.
             panel_AnalysisLS.Width = chart_Analysis.Width / 40 + 17;
         }
-        private void panel3_Resize(object sender, EventArgs e)
+        private void panel_AnalysisRS_Resize(object sender, EventArgs e)
         {
             panel_AnalysisRS.Width = chart_Analysis.Width / 38 + 22;
         }

@@ -219,7 +219,7 @@ namespace PriveLio
                         case TABLES.SOURCE_VOLTAGE:
                             // Only the first two space-separated tokens are used. A value that
                             // does not parse is stored as 0.
-                            if (data.Length > 1) { ArrayList_PoewrExtend.AddItemCLF(dictSource, data[0], StringParse_PowerExtend.ParseCLF(data[1], 0d)); }
+                            if (data.Length > 1) { ArrayList_PowerExtend.AddItemCLF(dictSource, data[0], StringParse_PowerExtend.ParseCLF(data[1], 0d)); }
                             break;
                     }
                 }
@@ -328,7 +328,7 @@ namespace PriveLio
         {
             foreach (var element in Dict)
             {
-                ArrayList_PoewrExtend.AddItemCLF(mDictSource, element.Key, element.Value);
+                ArrayList_PowerExtend.AddItemCLF(mDictSource, element.Key, element.Value);
             }
             Dict.Clear();
             RefreshSourceTable();
@@ -367,7 +367,7 @@ namespace PriveLio
         }
         
         // SWing and Mappping
-        double CalcVoltageMappng( double voltage, double HighVX, double LowVX, double HighVO, double LowVO)
+        double CalcVoltageMapping( double voltage, double HighVX, double LowVX, double HighVO, double LowVO)
         {
             return (voltage - LowVO) * (HighVX - LowVX) / (HighVO - LowVO) + LowVX;
         }
@@ -427,8 +427,8 @@ namespace PriveLio
                     double gammaLevel = StringParse_PowerExtend.ParseCLF(mGammaTable[1, i], 0d, Properties.Resources.MSG_ERROR_GTABLE);
                     // The nominal gamma voltage is first rescaled to the swung rails. The per-tap
                     // gamma swing is then added on top.
-                    double voltageA = CalcVoltageMappng(gammaLevel, HVA, LVA, VDDA, VSSA);
-                    double voltageB = CalcVoltageMappng(gammaLevel, HVB, LVB, VDDA, VSSA);
+                    double voltageA = CalcVoltageMapping(gammaLevel, HVA, LVA, VDDA, VSSA);
+                    double voltageB = CalcVoltageMapping(gammaLevel, HVB, LVB, VDDA, VSSA);
                     CLF.InfoOut("Gamma" + String_PowerExtend.FillSpaceCLF((i + 1), 2, "LEFT") + " - Gray " + grayLevel + " :       " + String_PowerExtend.FillSpaceCLF(gammaLevel.ToString("0.######"), 12, "LEFT"), CLF.TYPE_NEWLINE.NEW_LINE);
                     CLF.InfoOut("A= " + voltageA.ToString(FORMAT_DB) + " + " + mGammaSWA[i].ToString(FORMAT_SW) + " = " + (voltageA + mGammaSWA[i]).ToString(FORMAT_DB), CLF.TYPE_NEWLINE.NEW_LINE);
                     CLF.InfoOut("B= " + voltageB.ToString(FORMAT_DB) + " + " + mGammaSWB[i].ToString(FORMAT_SW) + " = " + (voltageB + mGammaSWB[i]).ToString(FORMAT_DB), CLF.TYPE_NEWLINE.NEW2LINE);
