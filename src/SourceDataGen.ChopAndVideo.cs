@@ -239,8 +239,8 @@ namespace PriveLio
                 case Keys.Home:
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
-                        // Home keeps the band and resets the gray level to 0; End uses SET_RESNUM
-                        // as the gray level inside the same band.
+                        // Home keeps the band and resets the gray level to 0; End sets it to 255
+                        // inside the same band.
                         comboBox_Rows.Text = (Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
@@ -248,7 +248,7 @@ namespace PriveLio
                 case Keys.End:
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (SET_RESNUM+ Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (255 + Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
@@ -258,30 +258,30 @@ namespace PriveLio
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
                         // Only the gray level (RowSet % 256) moves, in steps of 16 here and 1 for
-                        // Left/Right; it is clamped between 0 and SET_RESNUM while the band part
+                        // Left/Right; it is clamped between 0 and 255 while the band part
                         // stays fixed.
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 16, SET_RESNUM, 0) + Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 16, 255, 0) + Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Down:
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 16, SET_RESNUM, 0) + Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 16, 255, 0) + Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Left:
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 1, SET_RESNUM, 0) + Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 1, 255, 0) + Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Right:
                     {
                         int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 1, SET_RESNUM, 0) + Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 1, 255, 0) + Delta / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
@@ -386,7 +386,7 @@ namespace PriveLio
                 {
                     if (!videoSourcePlayerAF.IsRunning)
                         break;
-                    System.Threading.Thread.Sleep(SCALE_DELTA);
+                    System.Threading.Thread.Sleep(100);
                 }
 
                 if (videoSourcePlayerAF.IsRunning)
@@ -532,10 +532,9 @@ namespace PriveLio
             string filename = "chop.avi".FileInsertExtCLF(
                 "_" + comboBox_SimSort.Text +
                 "_" + comboBox_SimLineChop.Text).CheckAddFileNameCLF(true);
-            // Repeats the four phases DEFAULT_SETNUM times in order, so the video cycles chop 0 to
-            // 3.
+            // Repeats the four phases 20 times in order, so the video cycles chop 0 to 3.
             aw.Open(filename, bms[0].Width, bms[0].Height);
-            for (int i = 0; i < SourceDataGen.DEFAULT_SETNUM; i++)
+            for (int i = 0; i < 20; i++)
                 for (int j = 0; j < 4; j++)
                     aw.AddFrame(bms[j]);
             aw.Close();

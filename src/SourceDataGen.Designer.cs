@@ -452,7 +452,7 @@ namespace PriveLio
             this.label2.AutoSize = true;
             this.label2.Location = new System.Drawing.Point(6, 24);
             this.label2.Name = "label2";
-            this.label2.Size = new System.Drawing.Size(SCALE_GRAY, 12);
+            this.label2.Size = new System.Drawing.Size(28, 12);
             this.label2.TabIndex = 5;
             this.label2.Text = "Gray";
             // 

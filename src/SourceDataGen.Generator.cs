@@ -194,7 +194,7 @@ namespace PriveLio
             using (StreamReader streamReader = new StreamReader(pn))
             {
                 int pins = getSettings(SDG_INT.PINS);  // The amount of pins
-                int gray = 256;     // The amount of gray-level
+                int gray = SET_GRAYNUM;     // The amount of gray-level
                 int total = gray * 2;   // The amount of all dies 
                 double[,] grayData = new double[gray, pins];
                 double[] step1Value = new double[total];
@@ -313,8 +313,8 @@ namespace PriveLio
 
         private bool outputPinAnalysis(string pn)
         {
-            int gray = 512;
-            int halfGray = 256;
+            int gray = 2 * SET_GRAYNUM;
+            int halfGray = SET_GRAYNUM;
             int pins = getSettings(SDG_INT.PINS);
             double[,] vA = new double[pins, gray];
             double[] pA = new double[gray];
@@ -654,7 +654,7 @@ namespace PriveLio
             }
             string[] strMaxAveMin = { "_avg", "_max", "_min" };
             string[] strVHLVL = { "_vh", "_vl", "_rms" };
-            int gray = 256; // 256 gray each UD/LR
+            int gray = SET_GRAYNUM; // 256 gray each UD/LR
             for (int indexVHLVL = 0; indexVHLVL < 3; indexVHLVL++)
             {
                 // The vh set uses offset 0 and the vl set uses offset 256 of arrays 0–2. The rms
@@ -663,8 +663,8 @@ namespace PriveLio
                 int posMMA = (indexVHLVL / 2) * 3;
                 for (int posnMaxAveMin = 0; posnMaxAveMin < 3; posnMaxAveMin++)
                 {
-                    string[] temp = new string[256];
-                    for (int i = 0; i < 256; i++)
+                    string[] temp = new string[gray];
+                    for (int i = 0; i < gray; i++)
                     {
                         temp[i] = valueAMM[posMMA + posnMaxAveMin][posnUDLR + i].ToString("G6");
                     }

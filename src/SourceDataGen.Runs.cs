@@ -27,9 +27,9 @@ namespace PriveLio
             // values. Arrays 3..5 need 256 values.
             for (int i = 0; i < 3; i++)
             {
-                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i], c[i], s[i], 0, 256);
-                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i], c[i], s[i + 3], 256, 256);
-                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i + 3], c[i + 3], s[i + 6], 0, 256);
+                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i], c[i], s[i], 0, SET_GRAYNUM);
+                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i], c[i], s[i + 3], SET_GRAYNUM, SET_GRAYNUM);
+                Chart_PowerExtend.AddSeriesCLF(chart_Gamma, ref valueAMM[i + 3], c[i + 3], s[i + 6], 0, SET_GRAYNUM);
             }
             // The Y range comes from the Max array's maximum and the Min array's minimum only.
             Double max = valueAMM[1].Max();
@@ -42,9 +42,8 @@ namespace PriveLio
             Int32 Row = yData.GetLength(0);
             List<Int32> xAxisSlot = new List<Int32>();
             xAxisSlot.Add(0);
-            // Slots are placed at 0, then every DEFAULT_SETNUM rows starting at 19, then the last
-            // row.
-            for (Int32 i = 19; i < Row - 1; i += DEFAULT_SETNUM)
+            // Slots are placed at 0, then every 20 rows starting at 19, then the last row.
+            for (Int32 i = 19; i < Row - 1; i += 20)
             {
                 xAxisSlot.Add(i);
             }
@@ -67,9 +66,9 @@ namespace PriveLio
             String tfile = "cyberNormalDistTest.txt";
             using (StreamWriter fw = CLF.CheckAddStreamWriterCLF(ref tfile))
             {
-                // Echoes about DEFAULT_SETNUM values to the log, or every value when count is
-                // smaller. The file always gets all values.
-                stepnum = (count >= DEFAULT_SETNUM) ? (count / DEFAULT_SETNUM) : 1;
+                // Echoes about 20 values to the log, or every value when count is smaller. The
+                // file always gets all values.
+                stepnum = (count >= 20) ? (count / 20) : 1;
                 wbuf = "Count: " + count + ", std: " + std + "\r\n";
                 fw.WriteLine(wbuf); CLF.InfoOut(wbuf + "\r\n", CLF.TYPE_NEWLINE.NONE);
                 rands = new Double[count];
@@ -100,7 +99,7 @@ namespace PriveLio
             {
                 // Integer division, computed before the set runs, so the first step shows 0. Only
                 // the final message reports 100.
-                CLF.InfoOut("CMD:PROGRESS:" + (i * SCALE_DELTA / SetNumber), CLF.TYPE_NEWLINE.NONE);
+                CLF.InfoOut("CMD:PROGRESS:" + (i * 100 / SetNumber), CLF.TYPE_NEWLINE.NONE);
                 CLF.InfoOut("CMD:STATUS:Busy (" + (i + 1) + "/" + SetNumber + ")", CLF.TYPE_NEWLINE.NONE);
                 genOutputOne(false);
             }
@@ -119,7 +118,7 @@ namespace PriveLio
             {
                 // Post-increment: progress uses the files done so far, while the status shows the
                 // 1-based current file.
-                CLF.InfoOut("CMD:PROGRESS:" + (Process++ * SCALE_DELTA / Total), CLF.TYPE_NEWLINE.NONE);
+                CLF.InfoOut("CMD:PROGRESS:" + (Process++ * 100 / Total), CLF.TYPE_NEWLINE.NONE);
                 CLF.InfoOut("CMD:STATUS:Busy (" + Process + "/" + Total + ")", CLF.TYPE_NEWLINE.NONE);
                 if (file != null)
                 {
@@ -154,7 +153,7 @@ namespace PriveLio
             CLF.InfoOut("CLEAR", CLF.TYPE_NEWLINE.NONE);
             foreach (String file in pns)
             {
-                CLF.InfoOut("CMD:PROGRESS:" + (Process++ * SCALE_DELTA / Total), CLF.TYPE_NEWLINE.NONE);
+                CLF.InfoOut("CMD:PROGRESS:" + (Process++ * 100 / Total), CLF.TYPE_NEWLINE.NONE);
                 CLF.InfoOut("CMD:STATUS:Busy (" + Process + "/" + Total + ")", CLF.TYPE_NEWLINE.NONE);
                 // outputPinAnalysis redraws chart_Gamma for each file, so the saved picture always
                 // matches the current file.
@@ -221,10 +220,10 @@ namespace PriveLio
                         for (int y = 0; y < PinNum; y++)
                         {
                             // Even bands (y1 = 0, 2) scale value − 9 and odd bands scale 9 −
-                            // value, both by 28, then clamp between 0 and SET_RESNUM. For example
+                            // value, both by SCALE_GRAY, then clamp between 0 and 255. For example
                             // 10.5 gives 42 in an even band, and 7.5 also gives 42 in an odd band.
-                            Int32 bmp = Math_PowerExtend.ReturnInRangeCLF(f1 == 0 ? Convert.ToInt32((bin.ReadDouble() - 9) * 28) :
-                                Convert.ToInt32((9 - bin.ReadDouble()) * 28), SET_RESNUM, 0);
+                            Int32 bmp = Math_PowerExtend.ReturnInRangeCLF(f1 == 0 ? Convert.ToInt32((bin.ReadDouble() - 9) * SCALE_GRAY) :
+                                Convert.ToInt32((9 - bin.ReadDouble()) * SCALE_GRAY), 255, 0);
 
                             bufBMP.SetPixel(y, i + y1 * RowNum, Color.FromArgb(bmp, bmp, bmp));
                         }
@@ -534,7 +533,7 @@ namespace PriveLio
             bufferRect.MakeTransparent(Color.White);
             using (Graphics g1 = Graphics.FromImage(bufferRect))
             using (Pen pen = new Pen(Color.Lime))
-                g1.DrawRectangle(pen, new Rectangle(0, 0, bufferRect.Width - 1, DEFAULT_SETNUM));
+                g1.DrawRectangle(pen, new Rectangle(0, 0, bufferRect.Width - 1, RectHeight - 1));
             pictureBox_Rect.Image = bufferRect;
             return;
         }
@@ -574,15 +573,15 @@ namespace PriveLio
                             {
                                 Double db = bin.ReadDouble();
                                 Int32 bmp;
-                                if (f1 == 0) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - 9) * 28), SET_RESNUM, 0);
-                                else bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((9 - db) * 28), SET_RESNUM, 0);
+                                if (f1 == 0) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - 9) * SCALE_GRAY), 255, 0);
+                                else bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((9 - db) * SCALE_GRAY), 255, 0);
 
                                 // In deviation mode the brightness becomes (value − ideal gray of
-                                // this row and polarity) × 100 + 128, clamped. For example 0.05
+                                // this row and polarity) × SCALE_DELTA + MIDDLE_DELTA, clamped. For example 0.05
                                 // above ideal gives 133. The double is still read first, so the
                                 // stream stays aligned. Row indexes ideal, so RowNum must not
                                 // exceed 256.
-                                if (isSIOs) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - ideal[row, f1]) * 100 + 128), SET_RESNUM, 0);
+                                if (isSIOs) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - ideal[row, f1]) * SCALE_DELTA + MIDDLE_DELTA), 255, 0);
  
                                 // Three consecutive pins share one pixel, one color channel each.
                                 // Chip i starts at pin i × Pins. With Pins = 6, pin 2 of chip 1 is
@@ -691,7 +690,7 @@ namespace PriveLio
         /// </summary>
         Double[,] GenIdealGray()
         {
-            Double[,] ideal = new Double[256, 2];
+            Double[,] ideal = new Double[SET_GRAYNUM, 2];
 
             for (Int32 i = 0; i < (mGammaTable.GetLength(1) - 1); i++)
             {
