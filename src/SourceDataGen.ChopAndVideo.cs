@@ -182,16 +182,16 @@ namespace PriveLio
             // 3.) Window to Bitmap
             Bitmap BottomLine = GetChopBitmap();
             PictureBox pb = (PictureBox)mSimForm.Controls[0];
-            Graphics bc = Graphics.FromImage(pb.Image);
+            Graphics g = Graphics.FromImage(pb.Image);
             Rectangle rfr = new Rectangle(0, 0, width, 4);
             // Tiles the 4-row chop strip down the whole 1024-row canvas, overwriting the previous
             // image in place.
             while (rfr.Y < pb.Image.Height)
             {
-                bc.DrawImage(BottomLine, rfr);
+                g.DrawImage(BottomLine, rfr);
                 rfr.Y += 4;
             }
-            bc.Dispose();
+            g.Dispose();
 
             // 6.) Comment Gray Sample
             int RowSet = comboBox_Rows.Text.ParseCLF();

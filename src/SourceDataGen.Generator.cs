@@ -442,7 +442,7 @@ namespace PriveLio
                                                     {
                                                         // As in outputSourceData, hl picks the pool, so each file holds its own
                                                         // pool's positive-polarity grays.
-                                                        int polarity = hl % 2, high_low = hl / 2;
+                                                        int pool = hl % 2, high_low = hl / 2;
                                                         string[][] cells = new string[4][];
                                                         int dotsPinSW = this.mPinSW.Length;
                                                         bool isRawData = this.getSettings(SDG_BOOL.RAW_DATA);
@@ -466,7 +466,7 @@ namespace PriveLio
                                                             for (int p = 0; p < this.mPinSW.Length; p++)
                                                             {
                                                                 // Pin round // 
-                                                                double v1 = this.mGraySW[i, high_low, polarity] + this.mPinSW[p];
+                                                                double v1 = this.mGraySW[i, high_low, pool] + this.mPinSW[p];
                                                                 if (isRawData)
                                                                 {
                                                                     swSD.WriteLine(v1.ToString("G6"));
@@ -581,7 +581,7 @@ namespace PriveLio
                 {
                     using (StreamWriter sw = new StreamWriter(pathSD.Insert(pathSD.LastIndexOf('.'), AHL_BHL[hl])))
                     {
-                        int polarity = hl;  //目前是固定的，而且之后的输出也是固定的，为了方便保留
+                        int pool = hl;  //目前是固定的，而且之后的输出也是固定的，为了方便保留
                         for (int high_low = 0; high_low < 2; high_low++)
                         {
                             for (int i = 0; i < this.mGraySW.GetLength(0); i++)
@@ -593,7 +593,7 @@ namespace PriveLio
                                     return;
                                 }
                                 // Without HR_CURVE the pin swing is applied unweighted.
-                                double error_gray_weight = isHumanReadable ? this.calcGrayErrorWeight(this.mGraySW[i, high_low, polarity], ref err_para) : 1;
+                                double error_gray_weight = isHumanReadable ? this.calcGrayErrorWeight(this.mGraySW[i, high_low, pool], ref err_para) : 1;
                                 if (!isRawData)
                                 {
                                     sw.Write("GRAY-" + i + " ");
@@ -602,7 +602,7 @@ namespace PriveLio
                                 {
                                     // Pin dots //
                                     double ps = this.mPinSW[p] * error_gray_weight + msw[p];
-                                    double v1 = this.mGraySW[i, high_low, polarity] + ps;
+                                    double v1 = this.mGraySW[i, high_low, pool] + ps;
                                     if (isRawData)
                                     {
                                         sw.WriteLine(v1.ToString("G6"));

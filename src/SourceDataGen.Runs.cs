@@ -212,20 +212,20 @@ namespace PriveLio
                 // file holds four blocks of RowNum×PinNum doubles, read strictly band, then row,
                 // then pin, so this loop order must match the file layout.
                 Bitmap bufBMP = new Bitmap(PinNum, RowNum * 4);
-                for (Int32 y1 = 0; y1 < 4; y1++)
+                for (Int32 band = 0; band < 4; band++)
                 {
-                    Int32 f1 = y1 % 2;
-                    for (int i = 0; i < RowNum; i++)
+                    Int32 polarity = band % 2;
+                    for (int row = 0; row < RowNum; row++)
                     {
-                        for (int y = 0; y < PinNum; y++)
+                        for (int pin = 0; pin < PinNum; pin++)
                         {
-                            // Even bands (y1 = 0, 2) scale value − 9 and odd bands scale 9 −
+                            // Even bands (band = 0, 2) scale value − 9 and odd bands scale 9 −
                             // value, both by SCALE_GRAY, then clamp between 0 and 255. For example
                             // 10.5 gives 42 in an even band, and 7.5 also gives 42 in an odd band.
-                            Int32 bmp = Math_PowerExtend.ReturnInRangeCLF(f1 == 0 ? Convert.ToInt32((bin.ReadDouble() - 9) * SCALE_GRAY) :
+                            Int32 level = Math_PowerExtend.ReturnInRangeCLF(polarity == 0 ? Convert.ToInt32((bin.ReadDouble() - 9) * SCALE_GRAY) :
                                 Convert.ToInt32((9 - bin.ReadDouble()) * SCALE_GRAY), 255, 0);
 
-                            bufBMP.SetPixel(y, i + y1 * RowNum, Color.FromArgb(bmp, bmp, bmp));
+                            bufBMP.SetPixel(pin, row + band * RowNum, Color.FromArgb(level, level, level));
                         }
                     }
                 }
@@ -541,7 +541,7 @@ namespace PriveLio
         {
             Int32 Chips = dataGridView_Chips.Rows.Count;
             if (Chips == 0) return;
-            Boolean isSIOs = Settings.Default.SUB_IDEAL;
+            Boolean isDelta = Settings.Default.SUB_IDEAL;
             Int32 Pins = getSettings(SDG_INT.SIM_PINS);
 
             // Width is Pins × Chips / 3 rounded up, three pins per pixel. Height is fixed at 1024,
@@ -564,30 +564,30 @@ namespace PriveLio
                     // A pin-count mismatch only warns. Extra pins are still read, keeping the
                     // stream aligned, but are not drawn.
                     if (PinNum != Pins) CLF.InfoCMD("Warning, Pin num is not matched!");
-                    for (Int32 y1 = 0; y1 < 4; y1++)
+                    for (Int32 band = 0; band < 4; band++)
                     {
-                        Int32 f1 = y1 % 2;
+                        Int32 polarity = band % 2;
                         for (int row = 0; row < RowNum; row++)
                         {
-                            for (int y = 0; y < PinNum; y++)
+                            for (int pin = 0; pin < PinNum; pin++)
                             {
                                 Double db = bin.ReadDouble();
-                                Int32 bmp;
-                                if (f1 == 0) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - 9) * SCALE_GRAY), 255, 0);
-                                else bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((9 - db) * SCALE_GRAY), 255, 0);
+                                Int32 level;
+                                if (polarity == 0) level = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - 9) * SCALE_GRAY), 255, 0);
+                                else level = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((9 - db) * SCALE_GRAY), 255, 0);
 
                                 // In deviation mode the brightness becomes (value − ideal gray of
                                 // this row and polarity) × SCALE_DELTA + MIDDLE_DELTA, clamped. For example 0.05
                                 // above ideal gives 133. The double is still read first, so the
                                 // stream stays aligned. Row indexes ideal, so RowNum must not
                                 // exceed 256.
-                                if (isSIOs) bmp = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - ideal[row, f1]) * SCALE_DELTA + MIDDLE_DELTA), 255, 0);
+                                if (isDelta) level = Math_PowerExtend.ReturnInRangeCLF(Convert.ToInt32((db - ideal[row, polarity]) * SCALE_DELTA + MIDDLE_DELTA), 255, 0);
  
                                 // Three consecutive pins share one pixel, one color channel each.
                                 // Chip i starts at pin i × Pins. With Pins = 6, pin 2 of chip 1 is
                                 // global pin 8, which gives pixel 8 / 3 = 2 and channel 8 % 3 = 2.
-                                if (y < Pins)
-                                    Color_PowerExtend.SetPixelCLF(bufferBMP, (y + i * Pins) / 3, row + y1 * RowNum, bmp, (y + i * Pins) % 3);
+                                if (pin < Pins)
+                                    Color_PowerExtend.SetPixelCLF(bufferBMP, (pin + i * Pins) / 3, row + band * RowNum, level, (pin + i * Pins) % 3);
                             }
                         }
                     }
@@ -596,11 +596,11 @@ namespace PriveLio
             {
                 // The file name records Pins × Chips, with "D" in deviation mode, plus the sort
                 // text added below.
-                String FileSIO = String_PowerExtend.FileInsertExtCLF(CRS.PN_ChipBandSimBMP, "_" + Pins + "x" + Chips + (isSIOs ? "D" : ""));
-                bufferBMP.Save(FileSIO = String_PowerExtend.CheckAddFileNameCLF(String_PowerExtend.FileInsertExtCLF(FileSIO, "-" + comboBox_SimSort.Text), true, "-"));
+                String bandFile = String_PowerExtend.FileInsertExtCLF(CRS.PN_ChipBandSimBMP, "_" + Pins + "x" + Chips + (isDelta ? "D" : ""));
+                bufferBMP.Save(bandFile = String_PowerExtend.CheckAddFileNameCLF(String_PowerExtend.FileInsertExtCLF(bandFile, "-" + comboBox_SimSort.Text), true, "-"));
                 bufferBMP.Dispose();
-                CLF.InfoCMD("Image <" + FileSIO + "> is Created!");
-                ImageAnalysis(FileSIO);
+                CLF.InfoCMD("Image <" + bandFile + "> is Created!");
+                ImageAnalysis(bandFile);
                 CLF.InfoCMD("TAB:2");
                 comboBox_Grid.Text = Chips.ToString();
                 CLF.InfoProgress("100");
