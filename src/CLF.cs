@@ -1083,7 +1083,7 @@ namespace PriveLio
 
         private static string getVersionInfo()
         {
-            var verStr = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion.ToString();
+            var verStr = FileVersionInfo.GetVersionInfo(Assembly.GetExecutingAssembly().Location).FileVersion;
             verStr = verStr.Substring(0, verStr.LastIndexOf('.'));
             verStr = verStr.Substring(0, verStr.LastIndexOf('.'));
             return verStr;

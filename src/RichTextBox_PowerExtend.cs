@@ -164,7 +164,7 @@ namespace PriveLio
                 {
                     case '#':
                         {
-                            Boolean fore = one.StartsWith("#'") ? false : true; // #GREEN or #'RED'
+                            Boolean fore = !one.StartsWith("#'"); // #GREEN or #'RED'
 
                             var cc = one.StartsWith("#'") ? one.Substring(2) : one.Substring(1);
                             var clr = GetColorCyber(cc);
@@ -227,7 +227,7 @@ namespace PriveLio
                             if (cR >= 0)
                                 fstyle = cR == 1 ? FontStyle.Regular : FontStyle.Bold | FontStyle.Italic | FontStyle.Underline | FontStyle.Strikeout;
                             else if (cD >= 0)
-                                fstyle = cD == 1 ? xFontD.Style : xFontD.Style;
+                                fstyle = xFontD.Style;
 							else
 							{
                                 fstyle = cB ? FontStyle.Bold : FontStyle.Regular;

@@ -504,9 +504,6 @@ namespace PriveLio
 
         private void button_GenVideo_Click(object sender, EventArgs e)
         {
-            int RowSet = comboBox_Rows.Text.ParseCLF();
-            int WinRow = RowSet % 256;
-
             int width = pictureBox_DVOC.Image.Size.Width;
             int height = 200;
 
@@ -517,7 +514,6 @@ namespace PriveLio
                 Graphics gfx = Graphics.FromImage(bms[chop] = new Bitmap(width, height));
                 Bitmap BottomLine = GetChopBitmap(chop);
                 Rectangle r0 = new Rectangle(0, 0, width, 4);
-                r0.Y = 0;
                 while (r0.Y < bms[chop].Height)
                 {
                     gfx.DrawImage(BottomLine, r0);

@@ -47,15 +47,15 @@ namespace PriveLio
                 // directly as the first index of mGraySW.
                 bool isPositiveStart = grayStart.StartsWith("P");
                 bool isPositiveEnd = grayEnd.StartsWith("P");
-                int n1 = int.Parse(grayStart.Substring(1, grayStart.Length - 1));
-                int n2 = int.Parse(grayEnd.Substring(1, grayEnd.Length - 1));
+                int n1 = int.Parse(grayStart.Substring(1));
+                int n2 = int.Parse(grayEnd.Substring(1));
                 double v1 = double.Parse(voltageStart);
                 double v2 = double.Parse(voltageEnd);
                 // A segment whose two ends have different polarity is skipped, so neither end gets
                 // an interpolated value from it.
                 if (isPositiveStart == isPositiveEnd)
                 {
-                    int polarity = isPositiveStart == true ? 0 : 1;
+                    int polarity = isPositiveStart ? 0 : 1;
                     int st, ed;
                     double srtAV, endAV, srtBV, endBV;
                     double aGS = mGammaSWA[posnStart];

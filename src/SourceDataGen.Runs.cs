@@ -81,7 +81,6 @@ namespace PriveLio
                 }
                 CLF.InfoOut("\r\n---------- Data End ----------", CLF.TYPE_NEWLINE.NONE);
             }
-            return;
         }
         private void RunOutputOne()
         {
@@ -161,9 +160,7 @@ namespace PriveLio
                 {
                     if (isSavePic)
                     {
-                        String picPath = file + ".PNG";
-                        ChartImageFormat chartFormat = ChartImageFormat.Png;
-                        chart_Gamma.SaveImage(picPath, chartFormat);
+                        chart_Gamma.SaveImage(file + ".PNG", ChartImageFormat.Png);
                     }
                 }
             }
@@ -297,7 +294,6 @@ namespace PriveLio
             CLF.InfoOut("CLEAR", CLF.TYPE_NEWLINE.NONE);
             genGammaSW(true);
             plotGammaSWChart();
-            return;
         }
         void button_GenGray_Click(object sender, EventArgs e)
         {
@@ -514,7 +510,6 @@ namespace PriveLio
             trackBar_Rect.Maximum = mImage.Height - 1;
             // Maps the image row to a control pixel: row 100 of 400 in a 200-pixel box gives 50.
             UpdateRect(pictureBox_Rect, Row < 0 ? Row : Row * pictureBox_DVOC.Height / mImage.Height, pictureBox_DVOC);
-            return;
         }
         private void UpdateRect(PictureBox PicRect, Int32 ScaleRow = -1, Control Parent = null, Int32 RectHeight = 21)
         {
@@ -535,7 +530,6 @@ namespace PriveLio
             using (Pen pen = new Pen(Color.Lime))
                 g1.DrawRectangle(pen, new Rectangle(0, 0, bufferRect.Width - 1, RectHeight - 1));
             pictureBox_Rect.Image = bufferRect;
-            return;
         }
         void Sim_ChipBand()
         {
@@ -593,18 +587,16 @@ namespace PriveLio
                     }
                 }
             }
-            {
-                // The file name records Pins × Chips, with "D" in deviation mode, plus the sort
-                // text added below.
-                String bandFile = String_PowerExtend.FileInsertExtCLF(CRS.PN_ChipBandSimBMP, "_" + Pins + "x" + Chips + (isDelta ? "D" : ""));
-                bufferBMP.Save(bandFile = String_PowerExtend.CheckAddFileNameCLF(String_PowerExtend.FileInsertExtCLF(bandFile, "-" + comboBox_SimSort.Text), true, "-"));
-                bufferBMP.Dispose();
-                CLF.InfoCMD("Image <" + bandFile + "> is Created!");
-                ImageAnalysis(bandFile);
-                CLF.InfoCMD("TAB:2");
-                comboBox_Grid.Text = Chips.ToString();
-                CLF.InfoProgress("100");
-            }
+            // The file name records Pins × Chips, with "D" in deviation mode, plus the sort
+            // text added below.
+            String bandFile = String_PowerExtend.FileInsertExtCLF(CRS.PN_ChipBandSimBMP, "_" + Pins + "x" + Chips + (isDelta ? "D" : ""));
+            bufferBMP.Save(bandFile = String_PowerExtend.CheckAddFileNameCLF(String_PowerExtend.FileInsertExtCLF(bandFile, "-" + comboBox_SimSort.Text), true, "-"));
+            bufferBMP.Dispose();
+            CLF.InfoCMD("Image <" + bandFile + "> is Created!");
+            ImageAnalysis(bandFile);
+            CLF.InfoCMD("TAB:2");
+            comboBox_Grid.Text = Chips.ToString();
+            CLF.InfoProgress("100");
         }
 
         /// <summary>
@@ -621,8 +613,7 @@ namespace PriveLio
             CLF.InfoCMD(name + " " + Row + " " + Pin + " " + chif);
             if (name == "SDGB" && chif == "CYBR")
             {
-                Int32[] header = { Row, Pin };
-                return header;
+                return new Int32[] { Row, Pin };
             }
             else return null;
         }
@@ -631,22 +622,18 @@ namespace PriveLio
         /// Two rows of four frame indices for each pattern. Unknown patterns get the identity order
         /// in both rows.
         /// </summary>
-        private Int32[,] GetFrameChop(String AABB)
+        private Int32[,] GetFrameChop(String sort)
         {
-            switch (AABB)
+            switch (sort)
             {
                 case "AABB":
-                    Int32[,] test0 = { { 0, 1, 2, 3 }, { 1, 0, 3, 2 } };
-                    return test0;
+                    return new Int32[,] { { 0, 1, 2, 3 }, { 1, 0, 3, 2 } };
                 case "ABBA":
-                    Int32[,] test1 = { { 0, 3, 2, 1 }, { 1, 2, 3, 0 } };
-                    return test1;
+                    return new Int32[,] { { 0, 3, 2, 1 }, { 1, 2, 3, 0 } };
                 case "ABAB":
-                    Int32[,] test2 = { { 0, 3, 0, 3 }, { 1, 2, 1, 2 } };
-                    return test2;
+                    return new Int32[,] { { 0, 3, 0, 3 }, { 1, 2, 1, 2 } };
                 default:
-                    Int32[,] test3 = { { 0, 1, 2, 3 }, { 0, 1, 2, 3 } };
-                    return test3;
+                    return new Int32[,] { { 0, 1, 2, 3 }, { 0, 1, 2, 3 } };
             }
         }
 
@@ -662,22 +649,18 @@ namespace PriveLio
         /// <summary>
         /// Unknown patterns yield all false.
         /// </summary>
-        private Boolean[] GetLineChop(String AAAA)
+        private Boolean[] GetLineChop(String lineChop)
         {
-            switch (AAAA)
+            switch (lineChop)
             {
                 case "AABB":
-                    Boolean[] test0 = { false, false, true, true };
-                    return test0;
+                    return new Boolean[] { false, false, true, true };
                 case "ABBA":
-                    Boolean[] test1 = { false, true, true, false };
-                    return test1;
+                    return new Boolean[] { false, true, true, false };
                 case "ABAB":
-                    Boolean[] test2 = { false, true, false, true };
-                    return test2;
+                    return new Boolean[] { false, true, false, true };
                 default:
-                    Boolean[] test3 = { false, false, false, false };
-                    return test3;
+                    return new Boolean[] { false, false, false, false };
             }
         }
 
@@ -733,8 +716,7 @@ namespace PriveLio
         }
         private void SimSelectChips()
         {
-            String[] ALLOW_EXT = { EXT_BIN };
-            String[] pns = CLF.OpenFileWithEXT(ALLOW_EXT, true);
+            String[] pns = CLF.OpenFileWithEXT(new String[] { EXT_BIN }, true);
             if (pns == null) return;
             dataGridView_Chips.Rows.Clear();
             foreach (var pn in pns)

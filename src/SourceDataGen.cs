@@ -76,7 +76,6 @@ namespace PriveLio
 
             CLF.Initialize(Handle, richTextBox_Out, richTextBox_CMD, toolStripProgressBar1, toolStripStatusLabel1, TSSL_Version, TSSL_Cyber, tabControl_Output, LINK_TYPE.FOLDER);
 
-            Assembly _assembly = Assembly.GetExecutingAssembly();
             using (StreamReader sr = new StreamReader(_assembly.GetManifestResourceStream("PriveLio.CTF.Readme.ctf")))
                 CLF.SetReadmeCyber(TSSL_Readme, sr.ReadToEnd());
 
