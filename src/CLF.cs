@@ -71,9 +71,8 @@ namespace PriveLio
         /// <param name="Tabs">Tab to controll when command<para>If no, use null</para></param>
         /// <param name="LinkType">link conditions,including 
         /// <see cref="LINK_TYPE.NULL"/>
-        /// <see cref="LINK_TYPE.SPACE"/>
-        /// <see cref="LINK_TYPE.HTTP"/>
-        /// <see cref="LINK_TYPE.EMAIL"/></param>
+        /// <see cref="LINK_TYPE.FILE"/>
+        /// <see cref="LINK_TYPE.FOLDER"/></param>
         public static void Initialize(IntPtr AppHandle, RichTextBox Output, RichTextBox Command, TabControl Tabs = null, LINK_TYPE LinkType = LINK_TYPE.NULL)
         {
             // Message box titles later read thisApp.ProductName, so the handle passed here must
@@ -107,9 +106,8 @@ namespace PriveLio
         /// <param name="Tabs">Tab to controll when command<para>If no, use null</para></param>
         /// <param name="LinkType">link conditions,including 
         /// <see cref="LINK_TYPE.NULL"/>
-        /// <see cref="LINK_TYPE.SPACE"/>
-        /// <see cref="LINK_TYPE.HTTP"/>
-        /// <see cref="LINK_TYPE.EMAIL"/></param>
+        /// <see cref="LINK_TYPE.FILE"/>
+        /// <see cref="LINK_TYPE.FOLDER"/></param>
         public static void Initialize(IntPtr AppHandle, RichTextBox Output, RichTextBox Command,
             ProgressBar Progress, Label Status, LinkLabel VersionCyber = null, 
             TabControl Tabs = null, LINK_TYPE LinkType = LINK_TYPE.NULL)
@@ -147,9 +145,8 @@ namespace PriveLio
         /// <param name="Tabs">Tab to controll when command<para>If no, use null</para></param>
         /// <param name="LinkType">link conditions,including 
         /// <see cref="LINK_TYPE.NULL"/>
-        /// <see cref="LINK_TYPE.SPACE"/>
-        /// <see cref="LINK_TYPE.HTTP"/>
-        /// <see cref="LINK_TYPE.EMAIL"/></param>
+        /// <see cref="LINK_TYPE.FILE"/>
+        /// <see cref="LINK_TYPE.FOLDER"/></param>
         public static void Initialize(IntPtr AppHandle, RichTextBox Output, RichTextBox Command,
             ToolStripProgressBar ProgessBar, ToolStripStatusLabel StatusLabel, ToolStripStatusLabel version = null, ToolStripStatusLabel cyber = null, 
             TabControl Tabs = null, LINK_TYPE LinkType = LINK_TYPE.NULL)

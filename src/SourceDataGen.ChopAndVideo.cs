@@ -166,7 +166,7 @@ namespace PriveLio
         {
             int width = pictureBox_DVOC.Image.Size.Width;
 
-            // 2.) Almost Focused Window featuring index
+            // Almost Focused Window featuring index
             if (mSimForm == null)
             {
                 // One simulation window is reused across key presses; mSimForm is cleared on close
@@ -179,7 +179,7 @@ namespace PriveLio
                 mSimForm.Controls[0].AddWaterLabelCLF("Line Chop: " + comboBox_SimLineChop.Text, Color.Red, 0, 1024);
             }
 
-            // 3.) Window to Bitmap
+            // Window to Bitmap
             Bitmap BottomLine = GetChopBitmap();
             PictureBox pb = (PictureBox)mSimForm.Controls[0];
             Graphics g = Graphics.FromImage(pb.Image);
@@ -193,7 +193,7 @@ namespace PriveLio
             }
             g.Dispose();
 
-            // 6.) Comment Gray Sample
+            // Comment Gray Sample
             int RowSet = comboBox_Rows.Text.ParseCLF();
             pb.Controls[0].Text = string.Format("Chop {0}, Gray {1} (L{2})",
                 GetFrameChopLabel(RowSet / 256), RowSet % 256, RowSet);

@@ -179,13 +179,13 @@ namespace PriveLio
                 // index. So a blank line inside a section starts writing again at index 0.
                 Boolean Flag = true;
 
-                // Step 1. Assign Gamma or R-Tables.
+                // Assign Gamma or R-Tables.
                 if (lineData.Length == 0) { Flag = false;  }    // Skip blank lines
                 else if (lineData.ToUpper().StartsWith("GAMMA VOLTAGE")) { iTable = TABLES.GAMMA_VOLTAGE; }
                 else if (lineData.ToUpper().StartsWith("GAMMA LEVEL")) { iTable = TABLES.GAMMA_LEVEL; }
                 else if (lineData.ToUpper().StartsWith("R-TABLE")) { iTable = TABLES.RESISTANCE; }
                 else if (lineData.ToUpper().StartsWith("SOURCE VOLTAGE")) { iTable = TABLES.SOURCE_VOLTAGE; }
-                // Step 2. Assign data into each table.
+                // Assign data into each table.
                 else
                 {
                     string[] data = lineData.Split(' ');
@@ -223,7 +223,6 @@ namespace PriveLio
                     }
                 }
 
-                // Step Final
                 if (Flag) { iGammaCnt = 0; }
             }
 
@@ -375,7 +374,7 @@ namespace PriveLio
         void genGammaSW(bool output = true)
         {
 
-            // 1. Generate voltages.
+            // Generate voltages.
             double gstd = getSettings(SDG_DOUBLE.GSTD);
             // Unless VSTD_SELF is set, the supply swing reuses the gamma deviation. The VSTD box
             // is then overwritten so the UI shows the value actually used.
