@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Reflection;
 using System.Diagnostics;
-using System.ComponentModel;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing.Imaging;
 

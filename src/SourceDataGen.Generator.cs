@@ -1,12 +1,9 @@
 #region Using Directives
 
 using System;
-using System.Collections.Generic;
-using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Security.Permissions;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 

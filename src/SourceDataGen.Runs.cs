@@ -6,10 +6,6 @@ using System.Windows.Forms;
 using System.IO;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Reflection;
-using System.Resources;
-using AForge.Video;
-using AForge.Video.DirectShow;
-using AForge.Video.VFW;
 
 using PriveLio.Properties;
 

@@ -1,10 +1,5 @@
 using AForge.Controls;
-using AForge.Video;
-using AForge.Video.DirectShow;
-using PriveLio.Properties;
-using System.Runtime.CompilerServices;
 using System.Windows.Forms;
-using System.Windows.Forms.DataVisualization.Charting;
 
 namespace PriveLio
 {

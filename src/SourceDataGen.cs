@@ -2,14 +2,8 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using System.Diagnostics;
 using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
-using System.Windows.Forms.DataVisualization.Charting;
-using AForge.Video;
-using AForge.Video.DirectShow;
-using AForge.Video.VFW;
 
 namespace PriveLio
 {
