@@ -237,17 +237,17 @@ namespace PriveLio
                     break;
                 case Keys.Home:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
                         // Home keeps the band and resets the gray level to 0; End sets it to 255
                         // inside the same band.
-                        comboBox_Rows.Text = (Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.End:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (255 + Delta / 256 * 256).ToString();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
+                        comboBox_Rows.Text = (255 + RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
@@ -255,32 +255,32 @@ namespace PriveLio
                 // Serial
                 case Keys.Up:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
                         // Only the gray level (RowSet % 256) moves, in steps of 16 here and 1 for
                         // Left/Right; it is clamped between 0 and 255 while the band part
                         // stays fixed.
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 16, 255, 0) + Delta / 256 * 256).ToString();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(RowSet % 256 - 16, 255, 0) + RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Down:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 16, 255, 0) + Delta / 256 * 256).ToString();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(RowSet % 256 + 16, 255, 0) + RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Left:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 - 1, 255, 0) + Delta / 256 * 256).ToString();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(RowSet % 256 - 1, 255, 0) + RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;
                 case Keys.Right:
                     {
-                        int Delta = comboBox_Rows.Text.ParseCLF();
-                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(Delta % 256 + 1, 255, 0) + Delta / 256 * 256).ToString();
+                        int RowSet = comboBox_Rows.Text.ParseCLF();
+                        comboBox_Rows.Text = (Math_PowerExtend.ReturnInRangeCLF(RowSet % 256 + 1, 255, 0) + RowSet / 256 * 256).ToString();
                         SimShowLine();
                     }
                     break;

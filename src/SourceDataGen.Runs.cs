@@ -242,8 +242,8 @@ namespace PriveLio
             {
                 while (!sr.EndOfStream) buffer.Add(StringParse_PowerExtend.ParseCLF(sr.ReadLine(), 0d));
             }
-            Double[] tsc = buffer.ToArray();
-            Double[] buf = new Double[tsc.Length];
+            Double[] means = buffer.ToArray();
+            Double[] buf = new Double[means.Length];
             // Writes Times files named with a "-i" suffix. Each value is redrawn around its
             // original value with spread std, and buf is reused between files.
             for (Int32 i = 0; i < Times; i++)
@@ -252,7 +252,7 @@ namespace PriveLio
                 {
                     for (Int32 j = 0; j < buf.Length; j++)
                     {
-                        buf[j] = RND.GetGaussianRandWithMean(std, tsc[j]);
+                        buf[j] = RND.GetGaussianRandWithMean(std, means[j]);
                         sw.WriteLine(buf[j].ToString("F5"));
                     }
                 }

@@ -169,12 +169,12 @@ namespace PriveLio
             while (!file.EndOfStream)
             {
                 string lineData = file.ReadLine();
-                // Only header lines and blank lines leave this set, and that resets the running
-                // index. So a blank line inside a section starts writing again at index 0.
-                Boolean Flag = true;
+                // Only header lines leave this set, and that resets the running index. Blank lines
+                // are skipped and keep it.
+                Boolean isHeader = true;
 
                 // Assign Gamma or R-Tables.
-                if (lineData.Length == 0) { Flag = false;  }    // Skip blank lines
+                if (lineData.Length == 0) { isHeader = false;  }    // Skip blank lines
                 else if (lineData.ToUpper().StartsWith("GAMMA VOLTAGE")) { iTable = TABLES.GAMMA_VOLTAGE; }
                 else if (lineData.ToUpper().StartsWith("GAMMA LEVEL")) { iTable = TABLES.GAMMA_LEVEL; }
                 else if (lineData.ToUpper().StartsWith("R-TABLE")) { iTable = TABLES.RESISTANCE; }
@@ -183,7 +183,7 @@ namespace PriveLio
                 else
                 {
                     string[] data = lineData.Split(' ');
-                    Flag = false;
+                    isHeader = false;
                     switch (iTable)
                     {
                         case TABLES.GAMMA_VOLTAGE:
@@ -217,7 +217,7 @@ namespace PriveLio
                     }
                 }
 
-                if (Flag) { iGammaCnt = 0; }
+                if (isHeader) { iGammaCnt = 0; }
             }
 
             // The tables are copied into the form's fields only after the whole file is read, so a
