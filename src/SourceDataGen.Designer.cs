@@ -1932,6 +1932,7 @@ namespace PriveLio
         private System.Windows.Forms.Button button_GammaSW;
         private System.Windows.Forms.GroupBox groupBox_Data;
         private System.Windows.Forms.ComboBox comboBox_SETS;
+        private System.Windows.Forms.ComboBox comboBox_PINS;
         private System.Windows.Forms.ComboBox comboBox_MSTD;
         private System.Windows.Forms.ComboBox comboBox_VSTD;
         private System.Windows.Forms.Label label8;
@@ -1945,6 +1946,7 @@ namespace PriveLio
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.Label label2;
+        private System.Windows.Forms.TextBox textBox_Gray;
         private System.Windows.Forms.StatusStrip statusStrip1;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel1;
         private System.Windows.Forms.ToolStripStatusLabel TSSL_Readme;
@@ -1958,6 +1960,7 @@ namespace PriveLio
         private System.Windows.Forms.RichTextBox richTextBox_Out;
         private System.Windows.Forms.TabPage tabPage2;
         private System.Windows.Forms.Button button_SaveChart;
+        private System.Windows.Forms.DataVisualization.Charting.Chart chart_Gamma;
         private System.Windows.Forms.TabPage tabPage3;
         private System.Windows.Forms.Panel panel_AnalysisBMP;
         private System.Windows.Forms.PictureBox pictureBox_DVOC;

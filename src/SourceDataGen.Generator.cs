@@ -13,10 +13,6 @@ namespace PriveLio
 {
     public partial class SourceDataGen : Form
     {
-        private TextBox textBox_Gray;
-        private Chart chart_Gamma;
-        private ComboBox comboBox_PINS;
-
         #region -- Private functions --
 
         /// <summary>
