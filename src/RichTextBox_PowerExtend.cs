@@ -113,20 +113,20 @@ namespace PriveLio
         {
             if (color.StartsWith("#"))
                 return Color.FromArgb(Convert.ToInt32(color.Substring(1), 16));
-            Int32 pn;
-            if (Int32.TryParse(color.Substring(1), out pn) || color.Length==1)
+            Int32 level;
+            if (Int32.TryParse(color.Substring(1), out level) || color.Length==1)
             {
                 if (color.Length == 1)
-                    pn = 255;
+                    level = 255;
                 switch (color.First())
                 {
-                    case 'G': return Color.FromArgb(0, pn, 0);
-                    case 'B': return Color.FromArgb(0, 0, pn);
-                    case 'C': return Color.FromArgb(0, pn, pn);
-                    case 'R': return Color.FromArgb(pn, 0, 0);
-                    case 'M': return Color.FromArgb(pn, 0, pn);
-                    case 'Y': return Color.FromArgb(pn, pn, 0);
-                    case 'W': return Color.FromArgb(pn, pn, pn);
+                    case 'G': return Color.FromArgb(0, level, 0);
+                    case 'B': return Color.FromArgb(0, 0, level);
+                    case 'C': return Color.FromArgb(0, level, level);
+                    case 'R': return Color.FromArgb(level, 0, 0);
+                    case 'M': return Color.FromArgb(level, 0, level);
+                    case 'Y': return Color.FromArgb(level, level, 0);
+                    case 'W': return Color.FromArgb(level, level, level);
                 }
             }
             return Color.FromName(color);

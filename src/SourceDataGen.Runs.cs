@@ -605,9 +605,9 @@ namespace PriveLio
             String name = new String(bin.ReadChars(4));
             Int32 Row = bin.ReadInt32();
             Int32 Pin = bin.ReadInt32();
-            String chif = new String(bin.ReadChars(4));
-            CLF.InfoCMD(name + " " + Row + " " + Pin + " " + chif);
-            if (name == "SDGB" && chif == "CYBR")
+            String tag = new String(bin.ReadChars(4));
+            CLF.InfoCMD(name + " " + Row + " " + Pin + " " + tag);
+            if (name == "SDGB" && tag == "CYBR")
             {
                 return new Int32[] { Row, Pin };
             }
